@@ -1,0 +1,694 @@
+namespace RTAgentInterface.RTAgentServices {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="getCredentials", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class getCredentialsRequest3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string activationCode;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string username;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=3)]
+        public string password;
+        
+        public getCredentialsRequest3() {
+        }
+        
+        public getCredentialsRequest3(string agentId, string activationCode, string username, string password) {
+            this.agentId = agentId;
+            this.activationCode = activationCode;
+            this.username = username;
+            this.password = password;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="getCredentialsResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class getCredentialsResponse3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public bool getCredentialsResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string username;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string password;
+        
+        public getCredentialsResponse3() {
+        }
+        
+        public getCredentialsResponse3(bool getCredentialsResult, string username, string password) {
+            this.getCredentialsResult = getCredentialsResult;
+            this.username = username;
+            this.password = password;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="checkUpdate", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class checkUpdateRequest3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string clientId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public byte[] installer;
+        
+        public checkUpdateRequest3() {
+        }
+        
+        public checkUpdateRequest3(string agentId, string clientId, byte[] installer) {
+            this.agentId = agentId;
+            this.clientId = clientId;
+            this.installer = installer;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="checkUpdateResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class checkUpdateResponse3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public ReturnCode checkUpdateResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public byte[] installer;
+        
+        public checkUpdateResponse3() {
+        }
+        
+        public checkUpdateResponse3(ReturnCode checkUpdateResult, byte[] installer) {
+            this.checkUpdateResult = checkUpdateResult;
+            this.installer = installer;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="login", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class loginRequest3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string username;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string password;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=3)]
+        public string token;
+        
+        public loginRequest3() {
+        }
+        
+        public loginRequest3(string agentId, string username, string password, string token) {
+            this.agentId = agentId;
+            this.username = username;
+            this.password = password;
+            this.token = token;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="loginResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class loginResponse3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public int loginResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string token;
+        
+        public loginResponse3() {
+        }
+        
+        public loginResponse3(int loginResult, string token) {
+            this.loginResult = loginResult;
+            this.token = token;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="changePassword", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class changePasswordRequest3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string currentPassword;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string newPassword;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=3)]
+        public string token;
+        
+        public changePasswordRequest3() {
+        }
+        
+        public changePasswordRequest3(string agentId, string currentPassword, string newPassword, string token) {
+            this.agentId = agentId;
+            this.currentPassword = currentPassword;
+            this.newPassword = newPassword;
+            this.token = token;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="changePasswordResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class changePasswordResponse3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public int changePasswordResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string token;
+        
+        public changePasswordResponse3() {
+        }
+        
+        public changePasswordResponse3(int changePasswordResult, string token) {
+            this.changePasswordResult = changePasswordResult;
+            this.token = token;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="sendReport", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class sendReportRequest3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string clientId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string report;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=3)]
+        public string response;
+        
+        public sendReportRequest3() {
+        }
+        
+        public sendReportRequest3(string clientId, string agentId, string report, string response) {
+            this.clientId = clientId;
+            this.agentId = agentId;
+            this.report = report;
+            this.response = response;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="sendReportResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class sendReportResponse3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public int sendReportResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string response;
+        
+        public sendReportResponse3() {
+        }
+        
+        public sendReportResponse3(int sendReportResult, string response) {
+            this.sendReportResult = sendReportResult;
+            this.response = response;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="getAgentId", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class getAgentIdRequest3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string clientId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string agentId;
+        
+        public getAgentIdRequest3() {
+        }
+        
+        public getAgentIdRequest3(string clientId, string agentId) {
+            this.clientId = clientId;
+            this.agentId = agentId;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="getAgentIdResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class getAgentIdResponse3 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public int getAgentIdResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string agentId;
+        
+        public getAgentIdResponse3() {
+        }
+        
+        public getAgentIdResponse3(int getAgentIdResult, string agentId) {
+            this.getAgentIdResult = getAgentIdResult;
+            this.agentId = agentId;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="initSession", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class initSessionRequest2 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string clientversion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string secret;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=3)]
+        public string process;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=4)]
+        public string commandLine;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=5)]
+        public string token;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=6)]
+        public string certificatesHash;
+        
+        public initSessionRequest2() {
+        }
+        
+        public initSessionRequest2(string agentId, string clientversion, string secret, string process, string commandLine, string token, string certificatesHash) {
+            this.agentId = agentId;
+            this.clientversion = clientversion;
+            this.secret = secret;
+            this.process = process;
+            this.commandLine = commandLine;
+            this.token = token;
+            this.certificatesHash = certificatesHash;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="initSessionResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class initSessionResponse2 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string initSessionResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string certificatesHash;
+        
+        public initSessionResponse2() {
+        }
+        
+        public initSessionResponse2(string initSessionResult, string certificatesHash) {
+            this.initSessionResult = initSessionResult;
+            this.certificatesHash = certificatesHash;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="allowSessionCache", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class allowSessionCacheRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public string agentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string sessionId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=2)]
+        public string currentUrl;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=3)]
+        public string postData;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=4)]
+        public string authenticatedUrl;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=5)]
+        public string containerId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=6)]
+        public string errorMessage;
+        
+        public allowSessionCacheRequest() {
+        }
+        
+        public allowSessionCacheRequest(string agentId, string sessionId, string currentUrl, string postData, string authenticatedUrl, string containerId, string errorMessage) {
+            this.agentId = agentId;
+            this.sessionId = sessionId;
+            this.currentUrl = currentUrl;
+            this.postData = postData;
+            this.authenticatedUrl = authenticatedUrl;
+            this.containerId = containerId;
+            this.errorMessage = errorMessage;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="allowSessionCacheResponse", WrapperNamespace="urn:dorteto:ellaren:agent:ws:2_31_1", IsWrapped=true)]
+    public class allowSessionCacheResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=0)]
+        public bool allowSessionCacheResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:dorteto:ellaren:agent:ws:2_31_1", Order=1)]
+        public string errorMessage;
+        
+        public allowSessionCacheResponse() {
+        }
+        
+        public allowSessionCacheResponse(bool allowSessionCacheResult, string errorMessage) {
+            this.allowSessionCacheResult = allowSessionCacheResult;
+            this.errorMessage = errorMessage;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class RTAgentServices2_22_1Client : System.ServiceModel.ClientBase<RTAgentServices2_22_1>, RTAgentServices2_22_1 {
+        
+        public RTAgentServices2_22_1Client() {
+        }
+        
+        public RTAgentServices2_22_1Client(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public RTAgentServices2_22_1Client(string endpointConfigurationName, string remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public RTAgentServices2_22_1Client(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public RTAgentServices2_22_1Client(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        public int changeCertificatePIN(string agentId, string certificateIdstr, string oldPIN, string newPIN, string token) {
+            return base.Channel.changeCertificatePIN(agentId, certificateIdstr, oldPIN, newPIN, token);
+        }
+        
+        public System.Threading.Tasks.Task<int> changeCertificatePINAsync(string agentId, string certificateIdstr, string oldPIN, string newPIN, string token) {
+            return base.Channel.changeCertificatePINAsync(agentId, certificateIdstr, oldPIN, newPIN, token);
+        }
+        
+        public int verifyLocalUserUnipersonalPolicy(bool isNewUser, int policyId, string userFullName, string userPassword, string certificatePin, string userEmail, string token, int templateId) {
+            return base.Channel.verifyLocalUserUnipersonalPolicy(isNewUser, policyId, userFullName, userPassword, certificatePin, userEmail, token, templateId);
+        }
+        
+        public System.Threading.Tasks.Task<int> verifyLocalUserUnipersonalPolicyAsync(bool isNewUser, int policyId, string userFullName, string userPassword, string certificatePin, string userEmail, string token, int templateId) {
+            return base.Channel.verifyLocalUserUnipersonalPolicyAsync(isNewUser, policyId, userFullName, userPassword, certificatePin, userEmail, token, templateId);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        getCredentialsResponse2 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.getCredentials(getCredentialsRequest2 request) {
+            return base.Channel.getCredentials(request);
+        }
+        
+        public bool getCredentials(string agentId, string activationCode, ref string username, ref string password) {
+            getCredentialsRequest2 inValue = new getCredentialsRequest2();
+            inValue.agentId = agentId;
+            inValue.activationCode = activationCode;
+            inValue.username = username;
+            inValue.password = password;
+            getCredentialsResponse2 retVal = ((RTAgentServices2_22_1)(this)).getCredentials(inValue);
+            username = retVal.username;
+            password = retVal.password;
+            return retVal.getCredentialsResult;
+        }
+        
+        public System.Threading.Tasks.Task<getCredentialsResponse2> getCredentialsAsync(getCredentialsRequest2 request) {
+            return base.Channel.getCredentialsAsync(request);
+        }
+        
+        public ReturnCode sendCertificate(string agentId, string clientId, string certificate, string certificateHash) {
+            return base.Channel.sendCertificate(agentId, clientId, certificate, certificateHash);
+        }
+        
+        public System.Threading.Tasks.Task<ReturnCode> sendCertificateAsync(string agentId, string clientId, string certificate, string certificateHash) {
+            return base.Channel.sendCertificateAsync(agentId, clientId, certificate, certificateHash);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        checkUpdateResponse2 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.checkUpdate(checkUpdateRequest2 request) {
+            return base.Channel.checkUpdate(request);
+        }
+        
+        public ReturnCode checkUpdate(string agentId, string clientId, ref byte[] installer) {
+            checkUpdateRequest2 inValue = new checkUpdateRequest2();
+            inValue.agentId = agentId;
+            inValue.clientId = clientId;
+            inValue.installer = installer;
+            checkUpdateResponse2 retVal = ((RTAgentServices2_22_1)(this)).checkUpdate(inValue);
+            installer = retVal.installer;
+            return retVal.checkUpdateResult;
+        }
+        
+        public System.Threading.Tasks.Task<checkUpdateResponse2> checkUpdateAsync(checkUpdateRequest2 request) {
+            return base.Channel.checkUpdateAsync(request);
+        }
+        
+        public int getAgentSettings2(string clientId, string token) {
+            return base.Channel.getAgentSettings2(clientId, token);
+        }
+        
+        public System.Threading.Tasks.Task<int> getAgentSettings2Async(string clientId, string token) {
+            return base.Channel.getAgentSettings2Async(clientId, token);
+        }
+        
+        public int getAgentSettings(string clientId) {
+            return base.Channel.getAgentSettings(clientId);
+        }
+        
+        public System.Threading.Tasks.Task<int> getAgentSettingsAsync(string clientId) {
+            return base.Channel.getAgentSettingsAsync(clientId);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loginResponse2 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.login(loginRequest2 request) {
+            return base.Channel.login(request);
+        }
+        
+        public int login(string agentId, string username, string password, ref string token) {
+            loginRequest2 inValue = new loginRequest2();
+            inValue.agentId = agentId;
+            inValue.username = username;
+            inValue.password = password;
+            inValue.token = token;
+            loginResponse2 retVal = ((RTAgentServices2_22_1)(this)).login(inValue);
+            token = retVal.token;
+            return retVal.loginResult;
+        }
+        
+        public System.Threading.Tasks.Task<loginResponse2> loginAsync(loginRequest2 request) {
+            return base.Channel.loginAsync(request);
+        }
+        
+        public int logout(string agentId, string token) {
+            return base.Channel.logout(agentId, token);
+        }
+        
+        public System.Threading.Tasks.Task<int> logoutAsync(string agentId, string token) {
+            return base.Channel.logoutAsync(agentId, token);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        changePasswordResponse2 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.changePassword(changePasswordRequest2 request) {
+            return base.Channel.changePassword(request);
+        }
+        
+        public int changePassword(string agentId, string currentPassword, string newPassword, ref string token) {
+            changePasswordRequest2 inValue = new changePasswordRequest2();
+            inValue.agentId = agentId;
+            inValue.currentPassword = currentPassword;
+            inValue.newPassword = newPassword;
+            inValue.token = token;
+            changePasswordResponse2 retVal = ((RTAgentServices2_22_1)(this)).changePassword(inValue);
+            token = retVal.token;
+            return retVal.changePasswordResult;
+        }
+        
+        public System.Threading.Tasks.Task<changePasswordResponse2> changePasswordAsync(changePasswordRequest2 request) {
+            return base.Channel.changePasswordAsync(request);
+        }
+        
+        public string getCertHashList(string agentId, string secret, string token, CertificateType certLevel) {
+            return base.Channel.getCertHashList(agentId, secret, token, certLevel);
+        }
+        
+        public System.Threading.Tasks.Task<string> getCertHashListAsync(string agentId, string secret, string token, CertificateType certLevel) {
+            return base.Channel.getCertHashListAsync(agentId, secret, token, certLevel);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        sendReportResponse2 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.sendReport(sendReportRequest2 request) {
+            return base.Channel.sendReport(request);
+        }
+        
+        public int sendReport(string clientId, string agentId, string report, ref string response) {
+            sendReportRequest2 inValue = new sendReportRequest2();
+            inValue.clientId = clientId;
+            inValue.agentId = agentId;
+            inValue.report = report;
+            inValue.response = response;
+            sendReportResponse2 retVal = ((RTAgentServices2_22_1)(this)).sendReport(inValue);
+            response = retVal.response;
+            return retVal.sendReportResult;
+        }
+        
+        public System.Threading.Tasks.Task<sendReportResponse2> sendReportAsync(sendReportRequest2 request) {
+            return base.Channel.sendReportAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        getAgentIdResponse2 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.getAgentId(getAgentIdRequest2 request) {
+            return base.Channel.getAgentId(request);
+        }
+        
+        public int getAgentId(string clientId, ref string agentId) {
+            getAgentIdRequest2 inValue = new getAgentIdRequest2();
+            inValue.clientId = clientId;
+            inValue.agentId = agentId;
+            getAgentIdResponse2 retVal = ((RTAgentServices2_22_1)(this)).getAgentId(inValue);
+            agentId = retVal.agentId;
+            return retVal.getAgentIdResult;
+        }
+        
+        public System.Threading.Tasks.Task<getAgentIdResponse2> getAgentIdAsync(getAgentIdRequest2 request) {
+            return base.Channel.getAgentIdAsync(request);
+        }
+        
+        public string getPublicCertificate(string agentId, string hash, string secret, string token) {
+            return base.Channel.getPublicCertificate(agentId, hash, secret, token);
+        }
+        
+        public System.Threading.Tasks.Task<string> getPublicCertificateAsync(string agentId, string hash, string secret, string token) {
+            return base.Channel.getPublicCertificateAsync(agentId, hash, secret, token);
+        }
+        
+        public string[] getActiveApps(string secret, string token) {
+            return base.Channel.getActiveApps(secret, token);
+        }
+        
+        public System.Threading.Tasks.Task<string[]> getActiveAppsAsync(string secret, string token) {
+            return base.Channel.getActiveAppsAsync(secret, token);
+        }
+        
+        public string getPersonalToken(string secret, string token) {
+            return base.Channel.getPersonalToken(secret, token);
+        }
+        
+        public System.Threading.Tasks.Task<string> getPersonalTokenAsync(string secret, string token) {
+            return base.Channel.getPersonalTokenAsync(secret, token);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        initSessionResponse1 RTAgentInterface.RTAgentServices.RTAgentServices2_22_1.initSession(initSessionRequest1 request) {
+            return base.Channel.initSession(request);
+        }
+        
+        public string initSession(string agentId, string clientversion, string secret, string process, string commandLine, string token, ref string certificatesHash) {
+            initSessionRequest1 inValue = new initSessionRequest1();
+            inValue.agentId = agentId;
+            inValue.clientversion = clientversion;
+            inValue.secret = secret;
+            inValue.process = process;
+            inValue.commandLine = commandLine;
+            inValue.token = token;
+            inValue.certificatesHash = certificatesHash;
+            initSessionResponse1 retVal = ((RTAgentServices2_22_1)(this)).initSession(inValue);
+            certificatesHash = retVal.certificatesHash;
+            return retVal.initSessionResult;
+        }
+        
+        public System.Threading.Tasks.Task<initSessionResponse1> initSessionAsync(initSessionRequest1 request) {
+            return base.Channel.initSessionAsync(request);
+        }
+        
+        public string auditAction(string info, string id_cert, string url, string ticket) {
+            return base.Channel.auditAction(info, id_cert, url, ticket);
+        }
+        
+        public System.Threading.Tasks.Task<string> auditActionAsync(string info, string id_cert, string url, string ticket) {
+            return base.Channel.auditActionAsync(info, id_cert, url, ticket);
+        }
+        
+        public string allowSessionCache(string agentId, string sessionId, string currentUrl, string authenticatedUrl, string containerId) {
+            return base.Channel.allowSessionCache(agentId, sessionId, currentUrl, authenticatedUrl, containerId);
+        }
+        
+        public System.Threading.Tasks.Task<string> allowSessionCacheAsync(string agentId, string sessionId, string currentUrl, string authenticatedUrl, string containerId) {
+            return base.Channel.allowSessionCacheAsync(agentId, sessionId, currentUrl, authenticatedUrl, containerId);
+        }
+        
+        public string pkcs11Proxy(string agentId, string sessionId, string pkcs11ProxyFunctionCall) {
+            return base.Channel.pkcs11Proxy(agentId, sessionId, pkcs11ProxyFunctionCall);
+        }
+        
+        public System.Threading.Tasks.Task<string> pkcs11ProxyAsync(string agentId, string sessionId, string pkcs11ProxyFunctionCall) {
+            return base.Channel.pkcs11ProxyAsync(agentId, sessionId, pkcs11ProxyFunctionCall);
+        }
+        
+        public string lunaProxy(string agentId, string sessionId, string lunaProxyFunctionCall) {
+            return base.Channel.lunaProxy(agentId, sessionId, lunaProxyFunctionCall);
+        }
+        
+        public System.Threading.Tasks.Task<string> lunaProxyAsync(string agentId, string sessionId, string lunaProxyFunctionCall) {
+            return base.Channel.lunaProxyAsync(agentId, sessionId, lunaProxyFunctionCall);
+        }
+        
+        public string cspProxy(string agentId, string sessionId, string cspProxyFunctionCall) {
+            return base.Channel.cspProxy(agentId, sessionId, cspProxyFunctionCall);
+        }
+        
+        public System.Threading.Tasks.Task<string> cspProxyAsync(string agentId, string sessionId, string cspProxyFunctionCall) {
+            return base.Channel.cspProxyAsync(agentId, sessionId, cspProxyFunctionCall);
+        }
+        
+        public bool checkPIN(string sessionId, string certificateHandle, string pin) {
+            return base.Channel.checkPIN(sessionId, certificateHandle, pin);
+        }
+        
+        public System.Threading.Tasks.Task<bool> checkPINAsync(string sessionId, string certificateHandle, string pin) {
+            return base.Channel.checkPINAsync(sessionId, certificateHandle, pin);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace TelveDex.Enums
+{
+    /// <summary>
+    /// The numeric values may be stored or passed as integers, so keep each existing number fixed.
+    /// </summary>
+    public enum RegistryEntryPathOption
+    {
+        RT=0,
+        RTUpdate=1,
+        RTTLSTester=2
+
+    }
+}

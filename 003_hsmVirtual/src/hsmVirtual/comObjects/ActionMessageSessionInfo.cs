@@ -1,0 +1,15 @@
+namespace hsmVirtual.comObjects
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Opaque record fixed at 0x148 bytes; the named field covers only its first eight bytes.
+    /// </summary>
+    [CLSCompliant(false), StructLayout(LayoutKind.Sequential, Size=0x148), NativeCppClass, UnsafeValueType]
+    public struct ActionMessageSessionInfo
+    {
+        private long slotEvent;
+    }
+}

@@ -1,0 +1,14 @@
+namespace hsmVirtual.comObjects
+{
+    using hsmVirtual;
+
+    /// <summary>
+    /// Carries only the session id.
+    /// </summary>
+    public class CheckConnectivity
+    {
+        private string _sid;
+
+        public string getSid() => this._sid;
+    }
+}

@@ -1,0 +1,18 @@
+namespace hsmVirtual.comObjects
+{
+    using hsmVirtual;
+
+    /// <summary>
+    /// Carries a session id and the auth request id to check.
+    /// </summary>
+    public class CheckOAUTH2AuthRequest
+    {
+        private string _sid;
+
+        private string _authRequestId;
+
+        public string getSid() => this._sid;
+
+        public string getAuthRequestId() => this._authRequestId;
+    }
+}

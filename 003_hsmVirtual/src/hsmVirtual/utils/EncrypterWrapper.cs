@@ -1,0 +1,10 @@
+namespace hsmVirtual.utils
+{
+    public class EncrypterWrapper
+    {
+        public EncrypterWrapper()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RTService.ModelBinder
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class EncryptedModelBinder
+    {
+    }
+}
