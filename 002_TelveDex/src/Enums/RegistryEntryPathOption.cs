@@ -7,7 +7,12 @@ namespace TelveDex.Enums
     {
         RT=0,
         RTUpdate=1,
-        RTTLSTester=2
+        RTTLSTester=2,
+        // Other names the service uses for values that live under SubKeyRT.
+        Standard=RT,
+        Shared=RT,
+        MACHINE=RT,
+        SOFTWARE=RT
 
     }
 }

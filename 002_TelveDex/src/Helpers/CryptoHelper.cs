@@ -40,9 +40,9 @@ namespace TelveDex.Helpers
             }
         }
 
-        private const int PASSWORD_ITERATIONS = 2;
+        public const int PASSWORD_ITERATIONS = 2;
         private const int KEY_SIZE = 256;
-        private const string HASH_ALGORITHM = "SHA1";
+        public const string HASH_ALGORITHM = "SHA1";
         public const bool ENCRYPT = true;
         static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         

@@ -36,6 +36,8 @@ namespace TelveDex.Helpers
     /// </summary>
     public static class RegistryHelper
     {
+        public const string REGISTRY_SEPARATOR = "\\";
+
         #region public methods new format
         // All EllaRen methods ony from here on
         #region Check
@@ -173,9 +175,12 @@ namespace TelveDex.Helpers
             {
                 // OpenSubKey returns null for a missing key, and an access error is logged and
                 // also reported as false.
-                if (baseRegistry.OpenSubKey(path) != null)
+                using (RegistryKey rk = baseRegistry.OpenSubKey(path))
                 {
-                    pathExists = true;
+                    if (rk != null)
+                    {
+                        pathExists = true;
+                    }
                 }
             }
             catch (Exception e)
@@ -192,7 +197,7 @@ namespace TelveDex.Helpers
         {
             try
             {
-                baseRegistry.CreateSubKey(path);
+                baseRegistry.CreateSubKey(path).Close();
             }
             catch
             {
@@ -230,6 +235,10 @@ namespace TelveDex.Helpers
             catch (Exception e)
             {
                 throw new RegistryHelperCannotPerformOperationsException("no se ha podido leer del registro", e);
+            }
+            finally
+            {
+                rk.Close();
             }
         }
 
@@ -313,11 +322,18 @@ namespace TelveDex.Helpers
             {
                 // The name is upper-cased before the lookup; registry value names are
                 // case-insensitive, so this still matches names written in mixed case.
-                return rk.GetValue(keyName.ToUpper());
+                object value = rk.GetValue(keyName.ToUpper());
+                // Mono: value names are case-sensitive there, so look the name up whatever its case.
+                string name = value == null ? rk.GetValueNames().FirstOrDefault(n => string.Equals(n, keyName, StringComparison.OrdinalIgnoreCase)) : null;
+                return name == null ? value : rk.GetValue(name);
             }
             catch (Exception e)
             {
                 throw new RegistryHelperCannotPerformOperationsException("no se ha podido leer del registro", e);
+            }
+            finally
+            {
+                rk.Close();
             }
         }
 
@@ -329,15 +345,19 @@ namespace TelveDex.Helpers
                 // a wrapped exception, not false.
                 RegistryKey rk = baseRegistry.OpenSubKey(path, writable: true);
                 // si la clave a borrar existe la eliminamos
-                if (rk.GetValueNames().Contains(keyname))
+                // Mono: value names are case-sensitive there, so match the name whatever its case.
+                string name = rk.GetValueNames().FirstOrDefault(n => string.Equals(n, keyname, StringComparison.OrdinalIgnoreCase));
+                if (name != null)
                 {
-                    rk.DeleteValue(keyname);
+                    rk.DeleteValue(name);
+                    rk.Close();
                     return true;
 
                 }
 
                 else
                 {
+                    rk.Close();
                     return false;
                 }
 
@@ -354,7 +374,12 @@ namespace TelveDex.Helpers
             {
                 // CreateSubKey opens the key or creates the whole path, so writes never fail for a
                 // missing key; for HKLM this needs admin rights.
-                baseRegistry.CreateSubKey(path).SetValue(KeyName, Value, kind);
+                // Closing the key writes it out, so other processes see the value.
+                using (RegistryKey rk = baseRegistry.CreateSubKey(path))
+                {
+                    // Mono: SetValue rejects RegistryValueKind.Unknown, so let it infer the kind as .NET does.
+                    if (kind == RegistryValueKind.Unknown) rk.SetValue(KeyName, Value); else rk.SetValue(KeyName, Value, kind);
+                }
                 return true;
             }
             catch (Exception e)

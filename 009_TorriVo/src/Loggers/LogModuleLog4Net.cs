@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using log4net.Config;
 using log4net.Appender;
 using log4net.Layout;
@@ -138,8 +139,8 @@ namespace TorriVo.Loggers
         {
             Hierarchy h = (Hierarchy)log4net.LogManager.GetRepository();
             Logger root = h.Root;
-            // Backslash is appended because the file path is built by plain concatenation.
-            if (!logpath.EndsWith("\\")) logpath = logpath + "\\";
+            // The directory separator is appended because the file path is built by plain concatenation.
+            if (!logpath.EndsWith(Path.DirectorySeparatorChar.ToString())) logpath = logpath + Path.DirectorySeparatorChar;
 
             RollingFileAppender ap = (RollingFileAppender)root.GetAppender("ELLARENROLLINGFILEAPPENDER" + logname);
 

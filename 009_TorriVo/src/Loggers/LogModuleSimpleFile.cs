@@ -21,7 +21,7 @@ namespace TorriVo.Loggers
 
         public LogModuleSimpleFile(String logpath, String logfile)
         {
-            if (!logpath.EndsWith("\\")) { logpath += "\\"; };
+            if (!logpath.EndsWith(Path.DirectorySeparatorChar.ToString())) { logpath += Path.DirectorySeparatorChar; };
             // Opens in append mode, so entries from earlier runs are kept.
             tw = new StreamWriter(String.Format("{0}{1}", logpath, logfile), true);
         }
