@@ -151,7 +151,7 @@ namespace FenraLia
         private static bool IsDarkMode()
         {
             int defaultData = 1;
-            RegistryHelper.ReadBySpecifications<int>("AppsUseLightTheme", Microsoft.Win32.Registry.CurrentUser, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Themes\Personalize\", ref defaultData);
+            if (!RegistryHelper.ReadBySpecifications<int>("AppsUseLightTheme", Microsoft.Win32.Registry.CurrentUser, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Themes\Personalize\", out defaultData)) defaultData = 1;
             return defaultData == 1 ? false : true;
         }
 
@@ -211,7 +211,7 @@ namespace FenraLia
 
 
             // The root element is named after the user's SID string.
-            elementCerts = xmlDoc.CreateElement(winId.User.Value);
+            elementCerts = xmlDoc.CreateElement(GetSid());
             string path = @"Software\Dorteto\Ellaren\CurrentCertificates";
 
             // One child element per StoreName value. Each needs a matching subkey under the
@@ -470,7 +470,7 @@ namespace FenraLia
                 ((Hierarchy)LogManager.GetRepository()).Root.Level = (logTrayFull) ? log4net.Core.Level.All : log4net.Core.Level.Error;
                 // Raised after the levels change, so the repository sees the runtime override
                 // instead of only the levels from the config file.
-                LogManager.GetRepository().RaiseConfigurationChanged(EventArgs.Empty);
+                ((Hierarchy)LogManager.GetRepository()).RaiseConfigurationChanged(EventArgs.Empty);
             }
             log.Debug(string.Format("Main: logTrayFull -> {0}", logTrayFull));
 
@@ -609,7 +609,8 @@ namespace FenraLia
                 // part and skips the report.
                 var principal = Thread.CurrentPrincipal;
                 var identity = WindowsIdentity.GetCurrent();
-                userSid = identity.User.Value;
+                // Mono: WindowsIdentity.User is not implemented; TelveDex gives the user's SID there.
+                try { userSid = identity.User.Value; } catch (NotImplementedException) { userSid = TelveDex.SystemUtils.GetSid(); }
             }
             catch (Exception e)
             {

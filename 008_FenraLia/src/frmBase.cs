@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TelveDex;
 using TelveDex.Helpers;
-using FenraLia.ADHandlers;
 using FenraLia.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -355,7 +354,7 @@ namespace FenraLia
                         // personal area flag depends on the signed-in session.
                         int ParamsMask = SC.getAgentParameters();
 
-                        FenraLia.frmbase.personal_area_allowed = (ParamsMask & (int)AgentMask.Area_Personal) != 0;
+                        FenraLia.frmbase.personal_area_allowed = (ParamsMask & (int)AgentMask.PersonalAreaAllowed) != 0;
 
                         // The identifier must be set before changeSessionStatus(Connect), which
                         // uses it to build the per-user registry path for preselected
@@ -892,7 +891,7 @@ namespace FenraLia
                 {
                     // With Remember_me set, a rejected saved login wipes the stored credentials. A
                     // connectivity failure keeps them for the retry.
-                    if ((ParamsMask & (int)AgentMask.Remember_me) != 0)
+                    if ((ParamsMask & (int)AgentMask.RememberPasswordAllowed) != 0)
                     {
                         response = loginWithSavedCredentials();
                         if (response == 0)
@@ -926,7 +925,7 @@ namespace FenraLia
                 {
                     //Проверка наличия у агента доступа к персональной области
                     ParamsMask = SC.getAgentParameters();
-                    if ((ParamsMask & (int)AgentMask.Area_Personal) != 0)
+                    if ((ParamsMask & (int)AgentMask.PersonalAreaAllowed) != 0)
                         FenraLia.frmbase.personal_area_allowed = true;
                     else
                         FenraLia.frmbase.personal_area_allowed = false;
@@ -1351,7 +1350,7 @@ namespace FenraLia
         {
             int keyValue = 1;
 
-            RegistryHelper.ReadBySpecifications<int>("AppsUseLightTheme", Microsoft.Win32.Registry.CurrentUser, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize\\", ref keyValue);
+            if (!RegistryHelper.ReadBySpecifications<int>("AppsUseLightTheme", Microsoft.Win32.Registry.CurrentUser, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize\\", out keyValue)) keyValue = 1;
 
             return keyValue == 1 ? false : true;
         }
@@ -1485,8 +1484,10 @@ namespace FenraLia
         /// Frees icon handles created by Bitmap.GetHicon, which Icon and Bitmap do not release
         /// themselves.
         /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private extern static bool DestroyIcon(IntPtr handle);
+        [DllImport("user32.dll", CharSet = CharSet.Auto, EntryPoint = "DestroyIcon")]
+        private extern static bool DestroyIconUser32(IntPtr handle);
+        // Mono: user32 does not exist; the old icon handle is then left to the GC.
+        private static bool DestroyIcon(IntPtr handle) { try { return DestroyIconUser32(handle); } catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { return false; } }
         internal AuthenticationProgress LoginStatus
         {
             get

@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+
+namespace FenraLia
+{
+    /// <summary>
+    /// The one layout of the tray's small dialogs: their controls top-down in a fixed, auto-sized
+    /// window.
+    /// </summary>
+    internal static class FormLayout
+    {
+        public static void Build(Form form, params Control[] controls)
+        {
+            FlowLayoutPanel panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(12), WrapContents = false };
+            panel.Controls.AddRange(controls);
+            form.Controls.Add(panel);
+            form.AutoSize = true;
+            form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowInTaskbar = false;
+        }
+    }
+}

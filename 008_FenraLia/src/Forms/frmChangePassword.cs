@@ -1,0 +1,55 @@
+using System.Drawing;
+using System.Windows.Forms;
+using MaterialSkin.Controls;
+using TelveDex;
+using FenraLia.Themes;
+
+namespace FenraLia
+{
+    /// <summary>
+    /// Changes the LocalUsers password through the service: current, new and repeated password.
+    /// </summary>
+    public class frmChangePassword : MaterialForm
+    {
+        private readonly TextBox txtCurrent = new TextBox { Width = 260, UseSystemPasswordChar = true };
+        private readonly TextBox txtNew = new TextBox { Width = 260, UseSystemPasswordChar = true };
+        private readonly TextBox txtRepeat = new TextBox { Width = 260, UseSystemPasswordChar = true };
+        private readonly Label lblMessage = new Label { AutoSize = true, MaximumSize = new Size(260, 0), ForeColor = Color.FromArgb(204, 51, 51) };
+
+        public frmChangePassword(ITheme theme)
+        {
+            Text = ClientResources.getLiteral("CHANGE_PASSWORD");
+            Button ok = new Button { Text = ClientResources.getLiteral("OK") };
+            Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
+            ok.Click += (s, e) => ChangePassword();
+            AcceptButton = ok;
+            CancelButton = cancel;
+            FormLayout.Build(this, new Label { Text = ClientResources.getLiteral("CURRENT_PASSWORD"), AutoSize = true }, txtCurrent,
+                new Label { Text = ClientResources.getLiteral("NEW_PASSWORD"), AutoSize = true }, txtNew,
+                new Label { Text = ClientResources.getLiteral("REPEAT_PASSWORD"), AutoSize = true }, txtRepeat, lblMessage, ok, cancel);
+            theme.Style(this);
+        }
+
+        public void clearContent()
+        {
+            txtCurrent.Text = txtNew.Text = txtRepeat.Text = lblMessage.Text = "";
+        }
+
+        private void ChangePassword()
+        {
+            if (txtNew.Text != txtRepeat.Text)
+            {
+                lblMessage.Text = ClientResources.getLiteral("DIFFERENT_PASSWORDS");
+                return;
+            }
+            int res = new ServiceCom(FenraLia.GetSid()).ChangePassword(txtCurrent.Text, txtNew.Text);
+            if (res == 0)
+            {
+                UIControl.showMessage("CHANGE_PASSWORD_SUCCESS_TITLE", "CHANGE_PASSWORD_SUCCESS_TEXT");
+                Close();
+                return;
+            }
+            lblMessage.Text = ClientResources.getLiteral("CHANGE_PASSWORD_ERROR");
+        }
+    }
+}
