@@ -1,20 +1,27 @@
 // Stand-in for the agent web service: its data (<data folder>/data.txt: users, activation codes,
-// identity providers, certificates; the format is at the top of that file) and its operations, each
-// computed from the request and that data. Changes (passwords, PINs, sessions) stay in memory.
+// identity providers, certificates, CA certificates, allowed hosts; the format is at the top of that
+// file) and its operations, each computed from the request and that data. Changes (passwords, PINs,
+// sessions, reports, certificates sent back) stay in memory. The key operations are in Service.Keys.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Security.Cryptography.X509Certificates;
+using System.Xml;
 using RTAgentInterface.RTAgentServices;
 
 namespace AgentServer
 {
     class User { public string Name, Password, State, PersonalToken; public int Mask; }
 
-    class Cert { public User Owner; public string Id, Pin; public X509Certificate2 X509; }
+    class Cert
+    {
+        public User Owner; public string Id, Pin, Flags; public X509Certificate2 X509;
+        public bool Has(string flag) => Flags.Split(',').Contains(flag);
+    }
 
-    public class Service
+    public partial class Service
     {
         // Login result per user state, as the tray reads them (008 LocalUsersLoginResults); a wrong password is 10.
         static readonly Dictionary<string, int> StateCodes = new Dictionary<string, int> { ["active"] = 0, ["mustchange"] = 2, ["blocked"] = 6, ["expired"] = 7, ["disabled"] = 9 };
@@ -25,6 +32,10 @@ namespace AgentServer
         int mask;
         readonly Dictionary<string, User> users = new Dictionary<string, User>(), activations = new Dictionary<string, User>(), idps = new Dictionary<string, User>();
         readonly List<Cert> certs = new List<Cert>();
+        readonly List<X509Certificate2> cas = new List<X509Certificate2>();
+        readonly HashSet<string> allowedHosts = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        // Agent id per client id; last report per agent id; certificates agents sent back, by SHA-1 hash.
+        readonly Dictionary<string, string> agentIds = new Dictionary<string, string>(), reports = new Dictionary<string, string>(), backups = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         // Session token -> user; SAML/OAUTH2 request id -> user of the domain's identity provider, before and after the sign-in.
         readonly Dictionary<string, User> sessions = new Dictionary<string, User>(), pending = new Dictionary<string, User>(), signedIn = new Dictionary<string, User>();
         readonly Dictionary<string, Func<Dictionary<string, object>, object[]>> handlers;
@@ -42,7 +53,9 @@ namespace AgentServer
                     case "user": users[f[1]] = new User { Name = f[1], Password = f[2], State = f[3], Mask = int.Parse(f[4]), PersonalToken = f[5] }; break;
                     case "activation": activations[f[1]] = users[f[2]]; break;
                     case "idp": idps[f[1]] = users[f[2]]; break;
-                    case "cert": certs.Add(new Cert { Owner = users[f[1]], Id = f[2], Pin = f[4], X509 = new X509Certificate2(Path.Combine(folder, f[3]), f[4], X509KeyStorageFlags.Exportable) }); break;
+                    case "cert": certs.Add(new Cert { Owner = users[f[1]], Id = f[2], Pin = f[4], Flags = f.ElementAtOrDefault(5) ?? "", X509 = new X509Certificate2(Path.Combine(folder, f[3]), f[4], X509KeyStorageFlags.Exportable) }); break;
+                    case "ca": cas.Add(new X509Certificate2(Path.Combine(folder, f[1]))); break;
+                    case "allow": allowedHosts.Add(f[1]); break;
                 }
             }
             handlers = new Dictionary<string, Func<Dictionary<string, object>, object[]>>
@@ -56,12 +69,26 @@ namespace AgentServer
                 ["getAgentSettings"] = a => R(mask),
                 ["getAgentSettings2"] = a => R(Session(a)?.Mask ?? mask),
                 ["getPersonalToken"] = a => R(Session(a)?.PersonalToken ?? ""),
-                ["getPublicCertificate"] = a => R(certs.Where(c => c.X509.Thumbprint.Equals(S(a, "hash"), StringComparison.OrdinalIgnoreCase)).Select(c => Convert.ToBase64String(c.X509.RawData)).FirstOrDefault() ?? ""),
+                ["getPublicCertificate"] = a => R(certs.Select(c => c.X509).Concat(cas).Where(c => c.Thumbprint.Equals(S(a, "hash"), StringComparison.OrdinalIgnoreCase)).Select(c => Convert.ToBase64String(c.RawData)).FirstOrDefault()
+                    ?? (backups.TryGetValue(S(a, "hash") ?? "", out var backup) ? backup : "")),
                 ["verifyLocalUserUnipersonalPolicy"] = a => R(VerifyPolicy(Session(a), (bool)a["isNewUser"], S(a, "userFullName"), S(a, "userPassword"), S(a, "certificatePin"))),
                 ["createSAMLAuthRequest"] = a => CreateAuth(S(a, "domain"), r => (int)r),
                 ["checkSAMLAuthRequest"] = a => CheckAuth(S(a, "authRequestId"), r => (int)r),
                 ["CreateOAUTH2AuthRequest"] = a => CreateAuth(S(a, "domain"), r => r),
                 ["CheckOAUTH2AuthRequest"] = a => CheckAuth(S(a, "authRequestId"), r => r),
+                // The report loop: an agent id per client id, any agent id registers, the report is kept.
+                ["getAgentId"] = a => R(0, agentIds.TryGetValue(S(a, "clientId") ?? "", out var id) ? id : agentIds[S(a, "clientId") ?? ""] = Guid.NewGuid().ToString()),
+                ["registerAgent"] = a => R(!string.IsNullOrEmpty(S(a, "agentId"))),
+                ["sendReport"] = a => SendReport(S(a, "agentId"), S(a, "report")),
+                ["sendCertificate"] = a => R(Backup(S(a, "certificate"), S(a, "certificateHash"))),
+                ["getCertHashList"] = a => R(HashList(Session(a), (CertificateType)a["certLevel"])),
+                ["initSession"] = a => R(InitSession(S(a, "token"), (bool)a["stream"])),
+                ["allowUrl"] = a => R(AllowUrl(S(a, "sessionId"), S(a, "currentUrl")), S(a, "errorMessage")),
+                ["lunaProxy"] = a => R(Csp(S(a, "sessionId"), S(a, "lunaProxyFunctionCall"))),
+                ["cspProxy"] = a => R(Csp(S(a, "sessionId"), S(a, "cspProxyFunctionCall"))),
+                ["pkcs11Proxy"] = a => R(Pkcs11(S(a, "sessionId"), S(a, "pkcs11ProxyFunctionCall"))),
+                ["NCryptSignHash"] = a => R(NCrypt((NCryptBaseModel)a["nCryptSignHashModel"])),
+                ["NCryptDecrypt"] = a => R(NCrypt((NCryptBaseModel)a["nCryptDecryptModel"])),
             };
         }
 
@@ -153,5 +180,37 @@ namespace AgentServer
             if (user.State == "blocked" || user.State == "disabled") return R(result(CheckIDPRequestResult.USER_NOT_EXISTS_OR_DISABLED), null, null);
             return R(result(CheckIDPRequestResult.OK), NewSession(user), user.Name);
         }
+
+        /// <summary>The hashes the server lacks among the report's certificates (CertificateHash elements)
+        /// go back as ReportResponse/LostCertificates/id; 1 for a report that is not XML.</summary>
+        object[] SendReport(string agentId, string report)
+        {
+            var doc = new XmlDocument();
+            try { doc.LoadXml(report ?? ""); } catch (XmlException) { return R(1, null); }
+            reports[agentId ?? ""] = report;
+            var lost = doc.SelectNodes("//CertificateHash").Cast<XmlNode>().Select(n => n.InnerText.Trim()).Distinct(StringComparer.OrdinalIgnoreCase)
+                .Where(h => h != "" && !backups.ContainsKey(h) && !certs.Select(c => c.X509).Concat(cas).Any(c => c.Thumbprint.Equals(h, StringComparison.OrdinalIgnoreCase)));
+            return R(0, "<ReportResponse><LostCertificates>" + string.Concat(lost.Select(h => "<id>" + SecurityElement.Escape(h) + "</id>")) + "</LostCertificates></ReportResponse>");
+        }
+
+        /// <summary>A certificate sent back (base64 DER) is kept when it has the hash it is sent under.</summary>
+        ReturnCode Backup(string certificate, string hash)
+        {
+            try
+            {
+                if (!new X509Certificate2(Convert.FromBase64String(certificate)).Thumbprint.Equals(hash, StringComparison.OrdinalIgnoreCase)) return ReturnCode.ERROR;
+            }
+            catch (Exception) { return ReturnCode.ERROR; }
+            backups[hash] = certificate;
+            return ReturnCode.OK;
+        }
+
+        /// <summary>CA_ROOT: the CA certificates' hashes; PRIVATE: the session user's certificates as
+        /// hash:needPin:modificablePin:usageReason (1/0); separated by ';'.</summary>
+        string HashList(User user, CertificateType level) => string.Join(";", level == CertificateType.CA_ROOT ? cas.Select(c => c.Thumbprint)
+            : certs.Where(c => level == CertificateType.PRIVATE && c.Owner == user && user != null)
+                .Select(c => string.Join(":", c.X509.Thumbprint, Flag(c, "pin"), Flag(c, "modpin"), Flag(c, "reason"))));
+
+        static string Flag(Cert cert, string flag) => cert.Has(flag) ? "1" : "0";
     }
 }
