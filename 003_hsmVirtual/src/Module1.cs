@@ -1,3 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Security;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+
+// The core rules' tests (tests/Core) call the internal Module1 and PKCS#11 codec.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsBase64Char(byte c) {
@@ -77,7 +87,7 @@ internal partial class Module1 {
         enabled = true;
         try {
             value = null;
-            if (TelveDex.Helpers.RegistryHelper.ReadRegistryFromUser("disabled", currentSID, ref value)) {
+            if (TelveDex.Helpers.RegistryHelper.ReadRegistryFromUser("disabled", currentSID, out value)) {
                 bool result;
                 // Only the value "1" disables the agent. A missing value or a read error leaves it
                 // enabled.
@@ -93,4 +103,313 @@ internal partial class Module1 {
         }
         return enabled;
     }
+
+	internal static int GetFirstCommunicationCode()
+	{
+		return 49;
+	}
+
+	internal static int GetSecondCommunicationCode()
+	{
+		return 40;
+	}
+
+	internal static int GetThirdCommunicationCode()
+	{
+		return 17;
+	}
+
+	internal static void Log(string message, hsmVirtual.utils.LogType type)
+	{
+		ibi(message, 1, type, usingLineBreak: true);
+	}
+
+	internal static void LogWithoutLineBreak(string message, hsmVirtual.utils.LogType type)
+	{
+		ibi(message, 1, type, usingLineBreak: false);
+	}
+
+	internal static void InitLogLevel()
+	{
+		int value = default;
+		if (TelveDex.Helpers.RegistryHelper.ReadInt("logLevel", out value))
+		{
+			esr = (hsmVirtual.utils.LogFilter)value;
+		}
+		else
+		{
+			Log("Exception initRTCore\n", hsmVirtual.utils.LogType.logTypeDebug);
+		}
+	}
+
+	internal static double CalculateSimilarity(string source, string target)
+	{
+		ibi("CalculateSimilarity: source -> " + source + ", target -> " + target + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		if (!string.IsNullOrEmpty(source) && !string.IsNullOrEmpty(target))
+		{
+			if (source.Equals(target))
+			{
+				return 1.0;
+			}
+			int distance = ibw(source, target);
+			int maxLength = ((source.Length <= target.Length) ? target.Length : source.Length);
+			double similarity = 1.0 - (double)distance / (double)maxLength;
+			ibi("CalculateSimilarity: result -> " + similarity + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+			return similarity;
+		}
+		return 0.0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool CompareStrings(string s1, string s2, [MarshalAs(UnmanagedType.U1)] bool applyTolerance)
+	{
+		if (!applyTolerance)
+		{
+			return s1 == s2;
+		}
+		if (CalculateSimilarity(s1, s2) < 0.93)
+		{
+			return false;
+		}
+		Regex regex = new Regex("[0-9]", RegexOptions.IgnoreCase);
+		string stripped1 = regex.Replace(s1, "");
+		string stripped2 = regex.Replace(s2, "");
+		ibi("CompareStrings: s1 -> " + s1 + ", updated s1 -> " + stripped1 + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		ibi("CompareStrings: s2 -> " + s2 + ", updated s2 -> " + stripped2 + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		return stripped1 == stripped2;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsAuthenticatedHost(string url, List<string> authenticatedHosts)
+	{
+		if (!string.IsNullOrEmpty(url) && authenticatedHosts != null)
+		{
+			ibi("IsAuthenticatedHost: url -> " + url + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+			Uri uri = new Uri(url);
+			bool applyTolerance = false;
+			while (true)
+			{
+				foreach (string authenticatedHost in authenticatedHosts)
+				{
+					if (CompareStrings(uri.Host, authenticatedHost, applyTolerance))
+					{
+						ibi("IsAuthenticatedHost: url -> " + url + ", authenticated host -> " + authenticatedHost + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+						return true;
+					}
+				}
+				if (applyTolerance)
+				{
+					break;
+				}
+				applyTolerance = true;
+			}
+			ibi("IsAuthenticatedHost: url -> " + url + ", NOT AUNTHENTICATED\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+			return false;
+		}
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsKnownProcess(string process, string commandLine)
+	{
+		if (!process.ToLower().Contains("1ac852249811e3bf72f9b6678b6e3623"))
+		{
+			if (!process.ToLower().Contains("3c9f545e048a4a0c2bcc56c6ac6f6122"))
+			{
+				if (!process.ToLower().Contains("aa73f95ab37f36c53a69fe31f4052b80"))
+				{
+					return false;
+				}
+				return true;
+			}
+			return true;
+		}
+		return true;
+	}
+
+	internal static void AcceptAllCerts()
+	{
+		ibi("entering AcceptAllCerts\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(ici));
+		ServicePointManager.Expect100Continue = true;
+	}
+
+	// RT1 and RT2 online (RTOnlineUtil, clientManager): a server is tried until a call to it fails.
+	internal static bool esq = true;
+
+	internal static bool eso = true;
+
+	internal static hsmVirtual.utils.LogFilter esr = hsmVirtual.utils.LogFilter.DEBUG;
+
+	private static bool logChecked;
+
+	private static bool logActive;
+
+	internal static int isalnum(byte c)
+	{
+		return (c < 128 && char.IsLetterOrDigit((char)c)) ? 1 : 0;
+	}
+
+	/// <summary>
+	/// An integer setting of the agent's registry key, or -1 when it is missing.
+	/// </summary>
+	internal static int fhj(string name)
+	{
+		int value;
+		return TelveDex.Helpers.RegistryHelper.ReadInt(name, out value) ? value : -1;
+	}
+
+	/// <summary>
+	/// The one log sink of this library: TorriVo's LogManager, by kind, down to esr.
+	/// </summary>
+	internal static void ibi(string message, int level, hsmVirtual.utils.LogType type, bool usingLineBreak)
+	{
+		int verbosity = type == hsmVirtual.utils.LogType.ERROR ? 0 : (type == hsmVirtual.utils.LogType.DEBUG ? 2 : 1);
+		if (verbosity > (int)esr)
+		{
+			return;
+		}
+		message = usingLineBreak ? (message ?? "").TrimEnd('\n') : message;
+		switch (type)
+		{
+			case hsmVirtual.utils.LogType.ERROR:
+				TorriVo.Loggers.LogManager.Error(message);
+				break;
+			case hsmVirtual.utils.LogType.DEBUG:
+				TorriVo.Loggers.LogManager.Debug(message);
+				break;
+			default:
+				TorriVo.Loggers.LogManager.Info(message);
+				break;
+		}
+	}
+
+	internal static void ibi(string message, int level)
+	{
+		ibi(message, level, hsmVirtual.utils.LogType.DEBUG, usingLineBreak: true);
+	}
+
+	internal static void ibi(string message, hsmVirtual.utils.LogType type)
+	{
+		ibi(message, 1, type, usingLineBreak: true);
+	}
+
+	internal static void writeLog(string message)
+	{
+		ibi(message, 1, hsmVirtual.utils.LogType.INFO, usingLineBreak: true);
+	}
+
+	internal static void writeLog(string message, hsmVirtual.utils.LogType type)
+	{
+		ibi(message, 1, type, usingLineBreak: true);
+	}
+
+	internal static void log(string message, hsmVirtual.utils.LogType type)
+	{
+		ibi(message, 1, type, usingLineBreak: true);
+	}
+
+	/// <summary>
+	/// Levenshtein distance: the fewest single-character edits that turn source into target.
+	/// </summary>
+	internal static int ibw(string source, string target)
+	{
+		int[] previous = new int[target.Length + 1];
+		int[] current = new int[target.Length + 1];
+		for (int j = 0; j <= target.Length; j++)
+		{
+			previous[j] = j;
+		}
+		for (int i = 1; i <= source.Length; i++)
+		{
+			current[0] = i;
+			for (int j = 1; j <= target.Length; j++)
+			{
+				int cost = source[i - 1] == target[j - 1] ? 0 : 1;
+				current[j] = Math.Min(Math.Min(current[j - 1] + 1, previous[j] + 1), previous[j - 1] + cost);
+			}
+			int[] swap = previous;
+			previous = current;
+			current = swap;
+		}
+		return previous[target.Length];
+	}
+
+	/// <summary>
+	/// The callback AcceptAllCerts adds: it accepts every server certificate (nothing calls it).
+	/// </summary>
+	internal static bool ici(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors)
+	{
+		return true;
+	}
+
+	// Blocks of the declared sizes for the opaque structs, zeroed; freed by delete.
+	internal unsafe static void* @new(ulong size)
+	{
+		IntPtr block = Marshal.AllocHGlobal((IntPtr)(long)size);
+		for (ulong i = 0; i < size; i++)
+		{
+			((byte*)block)[i] = 0;
+		}
+		return (void*)block;
+	}
+
+	internal unsafe static void delete(void* block, ulong size)
+	{
+		if (block != null)
+		{
+			Marshal.FreeHGlobal((IntPtr)block);
+		}
+	}
+
+	internal unsafe static hsmVirtual.configurationManager* initConfigurationManager(hsmVirtual.configurationManager* self)
+	{
+		*self = default(hsmVirtual.configurationManager);
+		return self;
+	}
+
+	internal unsafe static void releaseConfigurationManager(hsmVirtual.configurationManager* self)
+	{
+		*self = default(hsmVirtual.configurationManager);
+	}
+
+	internal unsafe static void destroySessionInfo(hsmVirtual.comObjects.ActionMessageSessionInfo* self)
+	{
+		*self = default(hsmVirtual.comObjects.ActionMessageSessionInfo);
+	}
+
+	internal unsafe static void destroyConfiguration(hsmVirtual.configurationManager* self)
+	{
+		releaseConfigurationManager(self);
+	}
+
+	/// <summary>
+	/// Queues the PIN prompt for the tray of that user; the answer comes back as setPin.
+	/// </summary>
+	internal static void sendFindingPinInformation(string sid, string pinInfoKey, string certificateId, string certificateAlias, bool firstTime, bool needPin, bool modificablePin, bool needUsageReason, string usageReason)
+	{
+		writeLog("sendFindingPinInformation: " + pinInfoKey);
+		Newtonsoft.Json.Linq.JObject message = new Newtonsoft.Json.Linq.JObject();
+		message["MessageType"] = "AskUserForPin";
+		message["CertificateId"] = certificateId;
+		message["ContainerName"] = certificateId;
+		message["CertificateAlias"] = certificateAlias;
+		message["FirstTime"] = firstTime;
+		message["NeedPin"] = needPin;
+		message["ModificablePin"] = modificablePin;
+		message["NeedUsageReason"] = needUsageReason;
+		message["PreviousUsageReason"] = usageReason ?? "";
+		RTCore.CspUI.getInstance(sid).addMessage(message);
+	}
+
+	/// <summary>
+	/// Queues the close of the prompt asked for that certificate id.
+	/// </summary>
+	internal static void sendClosePinInformation(string sid, string certificateId)
+	{
+		Newtonsoft.Json.Linq.JObject message = new Newtonsoft.Json.Linq.JObject();
+		message["MessageType"] = "CancelAskUserForPin";
+		message["CertificateId"] = certificateId;
+		RTCore.CspUI.getInstance(sid).addMessage(message);
+	}
 }

@@ -89,11 +89,10 @@ namespace ActionMessagePKCS11
             XmlDocument doc = new XmlDocument();
             var function_params = doc.CreateElement(@"function_params");
             var function = doc.CreateElement(@"function");
-            // The enum values are written through an int cast, while FromXML reads the function as
-            // UInt64.
-            function.InnerText = ((int)this._function_call).ToString();
+            // The enum values are written as UInt64, as FromXML reads the function.
+            function.InnerText = ((ulong)this._function_call).ToString();
             var function_result = doc.CreateElement(@"function_result");
-            function_result.InnerText = ((int)this._function_result).ToString();
+            function_result.InnerText = ((ulong)this._function_result).ToString();
             var params_node = doc.CreateElement(@"params");
             foreach (PKCS11Param param in this._pkcs11_params.param_list)
             {

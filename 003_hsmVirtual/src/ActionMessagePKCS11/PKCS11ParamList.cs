@@ -40,9 +40,8 @@ namespace ActionMessagePKCS11
             string[] splitted_attrib = null;
             attribute = null;
             Exception exception = null;
-            // lo aliases the shared static Module1.bcb, so every TryParse into lo also overwrites
-            // that static.
-            ref ulong lo = ref Module1.bcb;
+            // Parse target of this call alone (TcpServer serves each client on its own thread).
+            ulong lo = 0;
             retValue = null;
             try
             {
@@ -76,10 +75,10 @@ namespace ActionMessagePKCS11
                                     {
                                         as_string = encoding.GetString(data);
                                         // TryParse writes zero into lo on failure, and lo is
-                                        // Module1.bcb, so a failed parse returns 0.
+                                        // lo, so a failed parse returns 0.
                                         if (!ulong.TryParse(as_string, out lo))
                                         {
-                                            retValue = Convert.ToUInt64(Module1.bcb);
+                                            retValue = Convert.ToUInt64(lo);
                                         }
                                         else
                                         {
@@ -105,10 +104,10 @@ namespace ActionMessagePKCS11
                                             foreach (string list_param in list_params)
                                             {
                                                 // An unparsable element becomes 0, because the
-                                                // failed TryParse has just zeroed the shared value.
+                                                // failed TryParse has just zeroed lo.
                                                 if (!ulong.TryParse(list_param, out lo))
                                                 {
-                                                    ulongArray.Add(Module1.bcb);
+                                                    ulongArray.Add(lo);
                                                 }
                                                 else
                                                 {
@@ -201,7 +200,7 @@ namespace ActionMessagePKCS11
 
                                             if (!ulong.TryParse(splitted_attrib[0], out lo))
                                             {
-                                                attribute.type = (CKA)Module1.bcb;
+                                                attribute.type = (CKA)lo;
                                             }
                                             else
                                             {

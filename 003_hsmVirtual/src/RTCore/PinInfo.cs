@@ -1,9 +1,7 @@
 using System;
-using System.Linq;
 using System.Threading;
 using TelveDex.Helpers;
 using hsmVirtual.utils;
-using RTAgentInterface;
 using System.Runtime.InteropServices;
 
 namespace RTCore
@@ -36,7 +34,7 @@ namespace RTCore
             this._need_usage_reason = need_usage_reason;
             // If the registry read fails the agent falls back to "USER", so prompts are still
             // allowed rather than refused.
-            if (RegistryHelper.ReadRegistryRT("AgentMode", ref this._agentType)) Module1.writeLog("Agent Type obtained from registry: " + this._agentType);
+            if (RegistryHelper.ReadRegistryRT("AgentMode", out this._agentType)) Module1.writeLog("Agent Type obtained from registry: " + this._agentType);
             else
             {
                 Module1.writeLog("Error while retrieving Agent type, exiting", LogType.err);
@@ -63,7 +61,7 @@ namespace RTCore
 
                 //Se comprueba si está definido el tiempo de vida del pin
                 int pinlifetime = 0;
-                if (RegistryHelper.ReadInt("pinlifetime", ref pinlifetime))
+                if (RegistryHelper.ReadInt("pinlifetime", out pinlifetime))
                 {
                     if (pinlifetime < 1)
                     {
@@ -204,8 +202,8 @@ namespace RTCore
             // In server mode no dialog was ever opened, so there is nothing to close.
             if (this._agentType != "SERVER")
             {
-                uint certHandle = this._hProv;
-                Module1.sendClosePinInformation(this._sid, certHandle.ToString());
+                // Closes the prompt by the certificate id the ask was sent with.
+                Module1.sendClosePinInformation(this._sid, this._certificate_id);
             }
             GC.KeepAlive(this);
         }

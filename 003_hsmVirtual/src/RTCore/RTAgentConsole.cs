@@ -1,40 +1,10 @@
-using TelveDex;
-using RTDomain;
-using hsmCommon.classes;
-using RTProxyManager.classes;
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Xml.Serialization;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.Cryptography;
-using KryptonSecurity;
 using hsmVirtual.comObjects;
-using System.Diagnostics;
-using System.ServiceModel;
+using RTAgentServices = RTAgentInterface.RTAgentServices;
 using hsmVirtual.utils;
-using RTCore.RTHIGroupPolicyService;
-using RTAgentInterface;
-using System.ServiceModel.Configuration;
-using RTPolicyManager.classes;
-using hsmCommon.config;
-using hsmAnalyzer.classes;
-using RTDomain.RTDomainServices;
-using RTSecurity;
-using RTIntegration.RTIntegrationServices;
 using hsmVirtual;
 using System.Collections;
-using System.Data.OleDb;
-using RTPCPConfigurator;
-using rtHnMqPlugin;
-using RTMailPlugin;
-using TelveDex.classes;
-using Newtonsoft.Json.Linq;
-using System.ServiceModel.Web;
-using System.Web.Script.Serialization;
-using System.ServiceModel.Description;
-using SplashScreen = SplashScreenLib.SplashScreen;
-using PolicyFile = RTCore.RTPolicyRepoService.PolicyFile;
 
 namespace RTCore
 {
@@ -312,7 +282,7 @@ namespace RTCore
             {
                 foreach (String hosts in RTProxy.authenticatedHostsIE)
                 {
-                    if (Module1.doesRequestBelongToThisHost((sid + " ; " + temp.Host), hosts, sidRemoved))
+                    if (Module1.CompareStrings((sid + " ; " + temp.Host), hosts, sidRemoved))
                     {
                         Module1.writeLog("isAuthenticatedUrl: IE url -> " + url +
                             ", authenticated host -> " + hosts + "\n", LogType.Info);
@@ -361,7 +331,7 @@ namespace RTCore
     /// Per-process state for a Chromium-based browser. Unlike the IE handle, it checks URLs against
     /// its own authenticatedHosts list rather than the shared proxy list.
     /// </summary>
-    public class ChromeMonitorHandle
+    public partial class ChromeMonitorHandle
     {
         public List<String> authenticatedHosts;
 
@@ -513,7 +483,7 @@ namespace RTCore
         private bool isAuthenticatedUrl(String urlpar)
         {
 
-            bool result = Module1.doesRequestBelongToListHost(urlpar, authenticatedHosts);
+            bool result = Module1.IsAuthenticatedHost(urlpar, authenticatedHosts);
             GC.KeepAlive(this);
             return result;
         }
@@ -551,7 +521,7 @@ namespace RTCore
     /// Plain state holder. The host list is stored by reference, so changes to the caller's list
     /// show up here.
     /// </summary>
-    public class FirefoxMonitorHandle
+    public partial class FirefoxMonitorHandle
     {
         public int pid;
         public string currentUrl;
@@ -578,7 +548,7 @@ namespace RTCore
     /// Each call passes the request through to clientManager for this sid and then mirrors token
     /// and login state into the sid's CspUI instance.
     /// </summary>
-    public class RTTrayHandle
+    public partial class RTTrayHandle
     {
         private string _sid;
         private clientManager _client;

@@ -1,21 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Data.SqlServerCe;
-using System.Data;
-using System.Diagnostics;
 using ActionMessagePKCS11;
-using System.ServiceModel;
-using System.ServiceModel.Description;
-using System.ServiceModel.Dispatcher;
 using System.Text;
 using hsmVirtual.utils;
 
 namespace RTCore
 {
-    public class RTPKCS11Proxy: IDisposable
+    public partial class RTPKCS11Proxy: IDisposable
     {
 		/// <summary>
 		/// Lazily opens the one shared connection that every query in this class uses. Callers
@@ -30,7 +24,7 @@ namespace RTCore
 			ex = null;
 			try {
 				if ((dbConn == null)) {
-					IBIEngine.Logger.log("openDBConnection dbconn null: ", LogType.INFO);
+					Module1.log("openDBConnection dbconn null: ", LogType.INFO);
 					// The name joins the temp folder, a random file name and the process id, so
 					// each process gets its own store file. Dispose deletes the file again.
 					dbFile = (System.IO.Path.GetTempPath() + "rtdbc_" + System.IO.Path.GetRandomFileName() + System.Diagnostics.Process.GetCurrentProcess().Id) + ".sdf";
@@ -48,8 +42,8 @@ namespace RTCore
 				
 			} catch (Exception ex1) {
 				ex = ex1;
-				IBIEngine.Logger.log("Error opening Sql connection", LogType.ERROR);
-				IBIEngine.Logger.log(ex.Message, LogType.ERROR);
+				Module1.log("Error opening Sql connection", LogType.ERROR);
+				Module1.log(ex.Message, LogType.ERROR);
 				// Errors are logged and swallowed, so callers receive null instead of an
 				// exception.
 				openDBConnection_result = null;
@@ -72,8 +66,8 @@ namespace RTCore
 
 			} catch (Exception ex1) {
 				ex = ex1;
-				IBIEngine.Logger.log("Error closing Sqlite connection", LogType.ERROR);
-				IBIEngine.Logger.log(ex.Message, LogType.ERROR);
+				Module1.log("Error closing Sqlite connection", LogType.ERROR);
+				Module1.log(ex.Message, LogType.ERROR);
 				closeDBConnection_result = false;
 			}
 			return closeDBConnection_result;
@@ -100,8 +94,8 @@ namespace RTCore
                 } catch (Exception ex2) {
                     ex = ex2;
                     result = false;
-                    IBIEngine.Logger.log("Can not create table, maybe is already created", LogType.ERROR);
-                    IBIEngine.Logger.log(ex.Message, LogType.ERROR);
+                    Module1.log("Can not create table, maybe is already created", LogType.ERROR);
+                    Module1.log(ex.Message, LogType.ERROR);
                 }
 			}
 			return result;
@@ -125,7 +119,7 @@ namespace RTCore
 				// The table name is concatenated into the SQL text, so only plain identifiers are
 				// accepted.
 				if (table == null || !System.Text.RegularExpressions.Regex.IsMatch(table, "^[A-Za-z_][A-Za-z0-9_]*$")) {
-					IBIEngine.Logger.log("Error getting next id of table, invalid table name", LogType.ERROR);
+					Module1.log("Error getting next id of table, invalid table name", LogType.ERROR);
 					return result;
 				}
 				// The column name follows the pattern int_<table>_id. For the sessions table this
@@ -150,9 +144,9 @@ namespace RTCore
 				return result;
 			} catch (Exception ex1) {
 				ex = ex1;
-				IBIEngine.Logger.log("Error getting next id of table " + table, LogType.ERROR);
-				IBIEngine.Logger.log(ex.Message, LogType.ERROR);
-				IBIEngine.Logger.log(ex.StackTrace, LogType.DEBUG);
+				Module1.log("Error getting next id of table " + table, LogType.ERROR);
+				Module1.log(ex.Message, LogType.ERROR);
+				Module1.log(ex.StackTrace, LogType.DEBUG);
 			}
 			return result;
 		}
@@ -167,7 +161,7 @@ namespace RTCore
 			try {
 				int nRows = 0;
 				//Delete previous sessions with the same pid
-				IBIEngine.Logger.log("RTPKCS11Proxy createDBNewSession pid -> " + pid.ToString() + ", sid -> " + sid + ", process -> " + process + ", serverSessionId -> " + sessionId + " ,token -> " + token, LogType.DEBUG);
+				Module1.log("RTPKCS11Proxy createDBNewSession pid -> " + pid.ToString() + ", sid -> " + sid + ", process -> " + process + ", serverSessionId -> " + sessionId + " ,token -> " + token, LogType.DEBUG);
 				openDBConnection();
 				command = dbConn.CreateCommand();
 				// Keeps at most one session row per process id. A new session for a pid replaces
@@ -175,7 +169,7 @@ namespace RTCore
 				command.CommandText = "DELETE sessions WHERE int_pid = @pid";
 				command.Parameters.Add(new SqlCeParameter("@pid", pid));
 				nRows = command.ExecuteNonQuery();
-				IBIEngine.Logger.log("Deleted " + nRows + " with pid -> " + pid.ToString(), LogType.DEBUG);
+				Module1.log("Deleted " + nRows + " with pid -> " + pid.ToString(), LogType.DEBUG);
 
 				//Create a new session
 				command = dbConn.CreateCommand();
@@ -195,8 +189,8 @@ namespace RTCore
 				nSessionId = Convert.ToInt32(command.ExecuteScalar());
 			} catch (Exception ex2) {
 				ex = ex2;
-				IBIEngine.Logger.log("Error creating session", LogType.ERROR);
-				IBIEngine.Logger.log(ex.Message, LogType.ERROR);
+				Module1.log("Error creating session", LogType.ERROR);
+				Module1.log(ex.Message, LogType.ERROR);
 			}
 			return nSessionId;
 		}
@@ -210,7 +204,7 @@ namespace RTCore
 			Exception ex = null;
 			result = 0;
 			try {
-				IBIEngine.Logger.log("RTPKCS11Proxy: Search session, sid -> " + sid + ", pid -> " + pid.ToString() + ", process -> " + process, LogType.DEBUG);
+				Module1.log("RTPKCS11Proxy: Search session, sid -> " + sid + ", pid -> " + pid.ToString() + ", process -> " + process, LogType.DEBUG);
 				string cmd = null;
 
 				cmd = "SELECT MAX(int_sessions_id) as int_sessions_id FROM sessions WHERE txt_sid = @sid AND int_pid = @pid AND txt_process_name = @process";
@@ -234,8 +228,8 @@ namespace RTCore
 
 			} catch (Exception ex1) {
 				ex = ex1;
-				IBIEngine.Logger.log("Error in getDBSessionId", LogType.ERROR);
-				IBIEngine.Logger.log(ex.Message, LogType.ERROR);
+				Module1.log("Error in getDBSessionId", LogType.ERROR);
+				Module1.log(ex.Message, LogType.ERROR);
 			}
 			return result;
 		}
@@ -342,7 +336,7 @@ namespace RTCore
 				// Only attribute types defined in CKA are used. The enum name becomes the column
 				// name, so it must match a certificates column. Undefined types are skipped
 				// silently.
-				if ((Enum.IsDefined(typeof(CKA), (ulong)attr.type))) {
+				if ((Enum.IsDefined(typeof(CKA), Convert.ToUInt64(attr.type)))) {
 					if (!(whereBuilder.ToString() == "")) {
 						whereBuilder.Append(" AND ");
 					}
@@ -356,9 +350,9 @@ namespace RTCore
 			StringBuilder sb = new StringBuilder(" SELECT int_certificates_id FROM certificates WHERE ");
 			// SQL Ce queries typical of type: SELECT int_certificates_id FROM certificates WHERE CKA_X1 = 'X1' AND CKA_X2 = 'X2' AND fk_session_id = 2 AND CKA_X3 = 'X3'  LIMIT $OFFSET, $LIMIT
             sb.Append(whereBuilder);
-            // The session filter is always appended after the attribute filters. If no attribute
-            // is recognised, the WHERE clause is left empty before this AND.
-            sb.Append(" AND fk_session_id = @sessionId LIMIT ");
+            // The session filter is always appended after the attribute filters, joined by AND
+            // only when there is one (an empty template finds every object of the session).
+            sb.Append(whereBuilder.Length == 0 ? " fk_session_id = @sessionId LIMIT " : " AND fk_session_id = @sessionId LIMIT ");
             sb.Append(objCount.ToString());
             sb.Append(", ");
             sb.Append(ulMaxObjectCount.ToString());
@@ -367,7 +361,7 @@ namespace RTCore
 			command.CommandText = sb.ToString();
 			command.Parameters.Add(new SqlCeParameter("@sessionId", sessionId));
 			foreach (PKCS11_CK_ATTRIBUTE attr in attributes) {
-				if ((Enum.IsDefined(typeof(CKA), (ulong)attr.type))) {
+				if ((Enum.IsDefined(typeof(CKA), Convert.ToUInt64(attr.type)))) {
 					byte[] val = attr.pValue;
 					System.Data.SqlDbType sqlDbType = System.Data.SqlDbType.Binary;
 					// Values are bound as binary with their exact length, matching the VARBINARY
@@ -408,7 +402,7 @@ namespace RTCore
 			UTF8Encoding enc = new UTF8Encoding();
 			StringBuilder sbAllAttributes = new StringBuilder("");
 			foreach (PKCS11_CK_ATTRIBUTE attr in attributes) {
-				if ((Enum.IsDefined(typeof(CKA), (ulong)attr.type))) {
+				if ((Enum.IsDefined(typeof(CKA), Convert.ToUInt64(attr.type)))) {
 					// The leading comma follows txt_certificate_alias, which is always the first
 					// selected column.
 					sbAllAttributes.Append(", ");
@@ -428,7 +422,7 @@ namespace RTCore
 				i = 0;
 				if (0 < attributes.Count) {
 					do {
-						if ((Enum.IsDefined(typeof(CKA), (ulong)attributes[i].type))) {
+						if ((Enum.IsDefined(typeof(CKA), Convert.ToUInt64(attributes[i].type)))) {
 							// CKA_LABEL is answered from the alias text encoded as UTF-8, not from
 							// the CKA_LABEL binary column.
 							if ((((CKA)attributes[i].type).ToString() == CKA.CKA_LABEL.ToString())) {

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using hsmVirtual.utils;
-using TelveDex.Helpers;
-using System.Security.Cryptography.X509Certificates;
 
 namespace RTCore
 {
@@ -88,6 +85,30 @@ namespace RTCore
 
             Module1.writeLog("getTextDelimited: " + result);
             return result;
+        }
+
+        /// <summary>
+        /// Text of the first element named tag (compared case-insensitively, at any depth), or
+        /// null when there is none or the message is not XML.
+        /// </summary>
+        public static String getXmlValue(String message, String tag)
+        {
+            try
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.LoadXml(message);
+                foreach (System.Xml.XmlElement element in doc.GetElementsByTagName("*"))
+                {
+                    if (element.LocalName.ToLower().Equals(tag.ToLower()))
+                    {
+                        return element.InnerText;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return null;
         }
 
         public static String TransformAliasSAMLToUrl(String authSAMLRequestOrigin)

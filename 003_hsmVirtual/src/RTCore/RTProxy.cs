@@ -13,8 +13,7 @@ using hsmVirtual;
 using hsmVirtual.utils;
 using Microsoft.Win32;
 using TelveDex.Helpers;
-using RTCore.ProcessHandler;
-using RTDomain.Enums;
+using CalsaVex.Enums;
 using DalneTo.Concrete.Utils;
 
 namespace RTCore
@@ -126,7 +125,7 @@ namespace RTCore
 
                         // If validServer is missing or cannot be read, it is taken as 0. The value
                         // is passed unchanged to getAgentId, sendReport and checkCAs.
-                        if (!RegistryHelper.ReadInt("validServer", ref num3))
+                        if (!RegistryHelper.ReadInt("validServer", out num3))
                         {
                             num3 = 0;
                         }
@@ -158,7 +157,7 @@ namespace RTCore
 
                         string value = null;
                         int num;
-                        if (RegistryHelper.ReadRegistryRT("force_report", ref value) && value == "1")
+                        if (RegistryHelper.ReadRegistryRT("force_report", out value) && value == "1")
                         {
                             num = 3;
                         }
@@ -200,7 +199,7 @@ namespace RTCore
                                 if (!string.IsNullOrEmpty(clientManager._agent_id))
                                 {
                                     string text = null;
-                                    if (RegistryHelper.ReadRegistryRT("EnableReport", ref text) && text == "1")
+                                    if (RegistryHelper.ReadRegistryRT("EnableReport", out text) && text == "1")
                                     {
                                         this.sendReport(num3, clientManager, ptr);
                                     }
@@ -233,7 +232,7 @@ namespace RTCore
                             int num5;
                             // force_report is read again on every round, so changing it in the
                             // registry takes effect on the next wait without a restart.
-                            if (RegistryHelper.ReadRegistryRT("force_report", ref value2) && value2 == "1")
+                            if (RegistryHelper.ReadRegistryRT("force_report", out value2) && value2 == "1")
                             {
                                 num5 = 180000;
                             }
@@ -395,7 +394,7 @@ namespace RTCore
                         }
                     }
                     ptr = constructed;
-                    if (!RegistryHelper.ReadInt("validServer", ref num))
+                    if (!RegistryHelper.ReadInt("validServer", out num))
                     {
                         num = 0;
                     }
@@ -985,7 +984,7 @@ namespace RTCore
                             string sid = managementObject.Properties["SID"].Value.ToString();
                             // if SID has a valid hive: (not deleted)
                             string text2 = null;
-                            if (RegistryHelper.ReadRegistryRT(sid, ref text2) && !string.IsNullOrEmpty(text2))
+                            if (RegistryHelper.ReadRegistryRT(sid, out text2) && !string.IsNullOrEmpty(text2))
                             {
                                 text = "";
                                 // The element name is the raw SID string. This is allowed here
@@ -1123,7 +1122,7 @@ namespace RTCore
                 string empty2 = string.Empty;
                 xmlElem = xmlDoc.CreateElement(empty2, "ChromeMonitor", empty2);
                 text = "";
-                if (!utilsExtensions.FindAppDataPathBySID(userSID, AppDataFolder.LocalApplicationData, ref text))
+                if (!utilsExtensions.FindAppDataPathBySID(userSID, AppDataFolder.LocalApplicationData, out text))
                 {
                     Module1.log("getChromeData: Path not found. ", LogType.FILE);
                     GC.KeepAlive(this);
@@ -1160,7 +1159,7 @@ namespace RTCore
                 string empty2 = string.Empty;
                 xmlElem = xmlDoc.CreateElement(empty2, "EdgeMonitor", empty2);
                 text = "";
-                if (!utilsExtensions.FindAppDataPathBySID(userSID, AppDataFolder.LocalApplicationData, ref text))
+                if (!utilsExtensions.FindAppDataPathBySID(userSID, AppDataFolder.LocalApplicationData, out text))
                 {
                     Module1.log("getEdgeData: Path not found. ", LogType.FILE);
                     GC.KeepAlive(this);
@@ -1197,7 +1196,7 @@ namespace RTCore
                 string empty2 = string.Empty;
                 xmlElem = xmlDoc.CreateElement(empty2, "Firefox", empty2);
                 text = "";
-                if (!utilsExtensions.FindAppDataPathBySID(userSID, AppDataFolder.RoamingApplicationData, ref text))
+                if (!utilsExtensions.FindAppDataPathBySID(userSID, AppDataFolder.RoamingApplicationData, out text))
                 {
                     Module1.log("getFirefoxData: Path not found. ", LogType.FILE);
                     GC.KeepAlive(this);
@@ -1359,7 +1358,7 @@ namespace RTCore
                 }
 
                 string empty = string.Empty;
-                if (RegistryHelper.ReadRegistryRT("installationDate", ref empty) && !string.IsNullOrEmpty(empty))
+                if (RegistryHelper.ReadRegistryRT("installationDate", out empty) && !string.IsNullOrEmpty(empty))
                 {
                     try
                     {
@@ -1377,7 +1376,7 @@ namespace RTCore
                 }
 
                 string empty2 = string.Empty;
-                if (RegistryHelper.ReadRegistryRT("AuthMode", ref empty2) && !string.IsNullOrEmpty(empty2))
+                if (RegistryHelper.ReadRegistryRT("AuthMode", out empty2) && !string.IsNullOrEmpty(empty2))
                 {
                     try
                     {
@@ -1395,7 +1394,7 @@ namespace RTCore
                 }
 
                 string empty3 = string.Empty;
-                if (RegistryHelper.ReadRegistryRT("Defaultdomain", ref empty3) && !string.IsNullOrEmpty(empty3))
+                if (RegistryHelper.ReadRegistryRT("Defaultdomain", out empty3) && !string.IsNullOrEmpty(empty3))
                 {
                     try
                     {
@@ -1414,7 +1413,7 @@ namespace RTCore
 
                 try
                 {
-                    if (!RegistryHelper.ReadInt("RT64Install", ref num))
+                    if (!RegistryHelper.ReadInt("RT64Install", out num))
                     {
                         num = 2;
                     }
@@ -1437,7 +1436,7 @@ namespace RTCore
                 try
                 {
                     string empty4 = null;
-                    if (RegistryHelper.ReadRegistryRT("ALLOWEDAPPS", ref empty4) && !string.IsNullOrEmpty(empty4))
+                    if (RegistryHelper.ReadRegistryRT("ALLOWEDAPPS", out empty4) && !string.IsNullOrEmpty(empty4))
                     {
                         text = "";
                         xmlElem = xmlDoc.CreateElement(text, "ALLOWEDAPPS", text);
@@ -1455,7 +1454,7 @@ namespace RTCore
                 try
                 {
                     string empty5;
-                    if (RegistryHelper.ReadInt("ALLOWEDAPPSHASH", ref num))
+                    if (RegistryHelper.ReadInt("ALLOWEDAPPSHASH", out num))
                     {
                         empty5 = num.ToString();
                     }
@@ -1482,7 +1481,7 @@ namespace RTCore
                 try
                 {
                     string empty6 = null;
-                    if (RegistryHelper.ReadRegistryRT("filterByAllowedApps", ref empty6) && !string.IsNullOrEmpty(empty6))
+                    if (RegistryHelper.ReadRegistryRT("filterByAllowedApps", out empty6) && !string.IsNullOrEmpty(empty6))
                     {
                         text = "";
                         xmlElem = xmlDoc.CreateElement(text, "FILTERBYALLOWEDAPPS", text);
@@ -1500,7 +1499,7 @@ namespace RTCore
                 try
                 {
                     string empty7 = null;
-                    if (RegistryHelper.ReadRegistryRT("LASTCERTUPDATE", ref empty7) && !string.IsNullOrEmpty(empty7))
+                    if (RegistryHelper.ReadRegistryRT("LASTCERTUPDATE", out empty7) && !string.IsNullOrEmpty(empty7))
                     {
                         text = "";
                         xmlElem = xmlDoc.CreateElement(text, "LASTCERTUPDATE", text);
@@ -1518,7 +1517,7 @@ namespace RTCore
                 try
                 {
                     string empty8;
-                    if (RegistryHelper.ReadInt("timeoutSeconds", ref num))
+                    if (RegistryHelper.ReadInt("timeoutSeconds", out num))
                     {
                         empty8 = num.ToString();
                     }
@@ -1547,7 +1546,7 @@ namespace RTCore
                     string empty9;
                     // This reads "VALIDSERVER", while reportSystem reads "validServer". Both go
                     // through RegistryHelper.ReadInt.
-                    if (RegistryHelper.ReadInt("VALIDSERVER", ref num))
+                    if (RegistryHelper.ReadInt("VALIDSERVER", out num))
                     {
                         empty9 = num.ToString();
                     }
@@ -1574,7 +1573,7 @@ namespace RTCore
                 try
                 {
                     string empty10;
-                    if (RegistryHelper.ReadInt("RT1ONLINE", ref num))
+                    if (RegistryHelper.ReadInt("RT1ONLINE", out num))
                     {
                         empty10 = num.ToString();
                     }
@@ -1601,7 +1600,7 @@ namespace RTCore
                 try
                 {
                     string empty11;
-                    if (RegistryHelper.ReadInt("RT2ONLINE", ref num))
+                    if (RegistryHelper.ReadInt("RT2ONLINE", out num))
                     {
                         empty11 = num.ToString();
                     }
@@ -1628,7 +1627,7 @@ namespace RTCore
                 try
                 {
                     string empty12;
-                    if (RegistryHelper.ReadInt("LogLevel", ref num))
+                    if (RegistryHelper.ReadInt("LogLevel", out num))
                     {
                         empty12 = num.ToString();
                     }
@@ -1655,7 +1654,7 @@ namespace RTCore
                 try
                 {
                     string empty13 = null;
-                    if (RegistryHelper.ReadRegistryRT("Language", ref empty13) && !string.IsNullOrEmpty(empty13))
+                    if (RegistryHelper.ReadRegistryRT("Language", out empty13) && !string.IsNullOrEmpty(empty13))
                     {
                         text = "";
                         xmlElem = xmlDoc.CreateElement(text, "Language", text);

@@ -1,33 +1,9 @@
-using Microsoft.Win32;
-using RTAgentInterface.RTAgentServices;
-using TelveDex;
 using TelveDex.Helpers;
-using RTCore.Concrete.Actions;
-using RTCore.Concrete.Actions.Files;
-using RTCore.Concrete.Browser;
-using RTCore.Concrete.BrowserHack;
-using RTCore.Concrete.StorageHack;
-using RTCore.Concrete.Utils;
-using RTCore.Crypto;
-using RTCore.EntryPoints;
-using RTCore.External;
-using RTCore.Helpers;
-using RTCore.Helpers.SmartCare;
-using RTCore.Session;
 using DalneTo.Concrete.Utils;
-using RTCorePKI;
-using RTDomain.Constants;
-using RTDomain.Exceptions;
-using RTDomain.Model.External;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Linq;
-using System.Net.Security;
 using System.Runtime.InteropServices;
-using System.ServiceModel;
-using System.ServiceModel.Channels;
 using hsmVirtual;
 using hsmVirtual.utils;
 using comObjects = hsmVirtual.comObjects;
@@ -198,7 +174,7 @@ namespace RTCore
 
         public hsmCommonWrapper()
         {
-            __Global.writeLog("hsmCommonWrapper properties 0: ", LogType.LOG_INFO);
+            Module1.writeLog("hsmCommonWrapper properties 0: ", LogType.LOG_INFO);
             if (allowedApps == null)
             {
                 loadAppsSettings(null);
@@ -206,14 +182,14 @@ namespace RTCore
 
             // If the agent mode cannot be read, the error is logged but the agent carries on in
             // "USER" mode rather than stopping.
-            var wasReadFromRegistry = RegistryHelper.ReadRegistryRT("AgentMode", ref _agentType);
+            var wasReadFromRegistry = RegistryHelper.ReadRegistryRT("AgentMode", out _agentType);
             if (wasReadFromRegistry)
             {
-                __Global.writeLog("Agent Type obtained from registry: " + _agentType, LogType.LOG_INFO);
+                Module1.writeLog("Agent Type obtained from registry: " + _agentType, LogType.LOG_INFO);
             }
             else
             {
-                __Global.writeLog("Error while retrieving Agent type, exitting", LogType.LOG_ERROR);
+                Module1.writeLog("Error while retrieving Agent type, exitting", LogType.LOG_ERROR);
                 _agentType = "USER";
             }
             GC.KeepAlive(this);
@@ -221,7 +197,7 @@ namespace RTCore
 
         public comObjects.ActionMessageCerts openCertStore(string process, string commandLine, int pid, string sid, string token)
         {
-            __Global.writeLog("Call openCertStore with token.", LogType.LOG_INFO);
+            Module1.writeLog("Call openCertStore with token.", LogType.LOG_INFO);
             GC.KeepAlive(this);
             return openCertStorePrivate(process, commandLine, pid, sid, token);
         }
@@ -231,7 +207,7 @@ namespace RTCore
         /// </summary>
         public comObjects.ActionMessageCerts openCertStore(string process, string commandLine, int pid, string sid)
         {
-            __Global.writeLog("Call openCertStore without token.", LogType.LOG_INFO);
+            Module1.writeLog("Call openCertStore without token.", LogType.LOG_INFO);
             GC.KeepAlive(this);
             return openCertStorePrivate(process, commandLine, pid, sid, null);
         }
@@ -243,7 +219,7 @@ namespace RTCore
         [return: MarshalAs(UnmanagedType.U1)]
         private bool checkAllowedProcess(string process, string commandLine, string sid)
         {
-            __Global.writeLog("\ncheckAllowedProcess START. Process: " + process + " commandLine: " + commandLine, LogType.LOG_INFO);
+            Module1.writeLog("\ncheckAllowedProcess START. Process: " + process + " commandLine: " + commandLine, LogType.LOG_INFO);
             loadAppsSettings(sid);
             // Requests recognised as enroll-id requests to ignore are refused before any
             // allow-list rule applies.
@@ -254,18 +230,18 @@ namespace RTCore
             }
             // When filtering is off, flag starts true and every process is allowed.
             bool flag = (byte)((!filterByAllowedApps) ? 1 : 0) != 0;
-            __Global.writeLog($"\ncheckAllowedProcess:. filterByAllowedApps: {flag}", LogType.LOG_INFO);
+            Module1.writeLog($"\ncheckAllowedProcess:. filterByAllowedApps: {flag}", LogType.LOG_INFO);
             if (!flag)
             {
                 // With filtering on but no list loaded, every process is allowed. An empty list
                 // allows nothing.
                 if (allowedApps != null)
                 {
-                    __Global.writeLog("\ncheckAllowedProcess:. allowedApps len ->  " + allowedApps.Length, LogType.LOG_INFO);
+                    Module1.writeLog("\ncheckAllowedProcess:. allowedApps len ->  " + allowedApps.Length, LogType.LOG_INFO);
                     string[] array = allowedApps;
                     foreach (string text in array)
                     {
-                        __Global.writeLog("\ncheckAllowedProcess: " + text, LogType.LOG_INFO);
+                        Module1.writeLog("\ncheckAllowedProcess: " + text, LogType.LOG_INFO);
                         int result;
                         // Once any entry matches "process commandLine", the !flag test
                         // short-circuits and flag stays true for the rest of the loop. For
@@ -283,11 +259,11 @@ namespace RTCore
                 }
                 else
                 {
-                    __Global.writeLog("\ncheckAllowedProcess:. allowedApps is null.", LogType.LOG_INFO);
+                    Module1.writeLog("\ncheckAllowedProcess:. allowedApps is null.", LogType.LOG_INFO);
                     flag = true;
                 }
             }
-            __Global.writeLog("\ncheckAllowedProcess END", LogType.LOG_INFO);
+            Module1.writeLog("\ncheckAllowedProcess END", LogType.LOG_INFO);
             GC.KeepAlive(this);
             return flag;
         }

@@ -1,42 +1,19 @@
 using Microsoft.Win32;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using RTAgentInterface.RTAgentServices;
-using TelveDex;
 using TelveDex.Helpers;
 using RTCore;
-using RTCore.Concrete.Actions.Files;
-using RTCore.Concrete.StorageHack;
-using RTCore.Helpers;
-using RTCore.Session;
-using DalneTo;
-using DalneTo.Concrete.Utils;
 using DalneTo.Helpers;
 using DalneTo.Helpers.Actions;
-using RTCorePKI;
-using RTDomain.Exceptions;
-using RTDomain.Helpers;
-using RTDomain.Model.External;
-using RTDomain.Model.Internal;
 using System;
 using System.Diagnostics;
-using System.Diagnostics.CodeAnalysis;
-using System.Diagnostics.Eventing.Reader;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using System.Runtime.Serialization.Json;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using System.Security.Permissions;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
 using System.Threading;
-using System.Web;
-using System.Web.UI;
 using System.Xml;
 using hsmVirtual.utils;
 
@@ -139,18 +116,18 @@ namespace hsmVirtual
             if (_sessioninfo != null)
             {
                 ptr2 = _sessioninfo;
-                __Global.destroySessionInfo(ptr2);
+                Module1.destroySessionInfo(ptr2);
                 // The size passed here must match the size the block was allocated with; 328 bytes
                 // for the session info.
-                __Global.delete((void*)ptr2, 328ul);
+                Module1.delete((void*)ptr2, 328ul);
                 _sessioninfo = null;
             }
             if (_config != null)
             {
                 ptr = _config;
-                __Global.destroyConfiguration(ptr);
+                Module1.destroyConfiguration(ptr);
                 // Likewise 136 bytes for the configuration block.
-                __Global.delete((void*)ptr, 136ul);
+                Module1.delete((void*)ptr, 136ul);
                 _config = null;
             }
             // Keeps this instance reachable until the native frees are done, so it cannot be
@@ -184,7 +161,7 @@ namespace hsmVirtual
         {
             if (this == null)
             {
-                __Global.writeLog("clientManager::executableIsIExplorer -> this is null", LogType.LOG_INFO);
+                Module1.writeLog("clientManager::executableIsIExplorer -> this is null", LogType.LOG_INFO);
                 GC.KeepAlive(this);
                 return false;
             }
@@ -204,7 +181,7 @@ namespace hsmVirtual
         {
             if (this == null)
             {
-                __Global.writeLog("clientManager::executableIsChrome -> this is null", LogType.LOG_INFO);
+                Module1.writeLog("clientManager::executableIsChrome -> this is null", LogType.LOG_INFO);
                 GC.KeepAlive(this);
                 return false;
             }
@@ -222,7 +199,7 @@ namespace hsmVirtual
         {
             if (this == null)
             {
-                __Global.writeLog("clientManager::executableIsChrome -> this is null", LogType.LOG_INFO);
+                Module1.writeLog("clientManager::executableIsChrome -> this is null", LogType.LOG_INFO);
                 GC.KeepAlive(this);
                 return false;
             }
@@ -340,14 +317,14 @@ namespace hsmVirtual
         /// </summary>
         public void asyncConnectivityCheck(int rt_server)
         {
-            __Global.writeLog("DRG -  asynConnectivity START: " + rt_server + " ", LogType.LOG_INFO);
-            if (rt_server == RT_SERVER_PRIMARY && !__Global.__g_rt1_available || rt_server == RT_SERVER_SECUNDARY && !__Global.__g_rt2_available)
+            Module1.writeLog("DRG -  asynConnectivity START: " + rt_server + " ", LogType.LOG_INFO);
+            if (rt_server == RT_SERVER_PRIMARY && !Module1.esq || rt_server == RT_SERVER_SECUNDARY && !Module1.eso)
             {
                 // The server number is passed as the thread's start argument. The thread is not
                 // tracked or joined here.
                 new Thread(checkServerConnectivityUntilOnline).Start(rt_server);
             }
-            __Global.writeLog("DRG -  asynConnectivity END: ", LogType.LOG_INFO);
+            Module1.writeLog("DRG -  asynConnectivity END: ", LogType.LOG_INFO);
             GC.KeepAlive(this);
         }
 
@@ -365,7 +342,7 @@ namespace hsmVirtual
             }
             catch (Exception e)
             {
-                __Global.writeLog(e.Message, LogType.LOG_ERROR);
+                Module1.writeLog(e.Message, LogType.LOG_ERROR);
             }
             GC.KeepAlive(this);
             return result;
@@ -435,7 +412,7 @@ namespace hsmVirtual
         /// </summary>
         private void setValidServer(int server)
         {
-            __Global.writeLog("Changing server to use in future connections: " + server + ", ", LogType.LOG_INFO);
+            Module1.writeLog("Changing server to use in future connections: " + server + ", ", LogType.LOG_INFO);
             RegistryHelper.WriteRegistryRT("validServer", server);
             _valid_server = server;
             GC.KeepAlive(this);
@@ -449,13 +426,13 @@ namespace hsmVirtual
         {
             if (server == RT_SERVER_PRIMARY)
             {
-                __Global.__g_rt1_online = false;
+                Module1.esq = false;
             }
             else
             {
-                __Global.__g_rt2_online = false;
+                Module1.eso = false;
             }
-            __Global.writeLog("Switch server " + server + " to offline ", LogType.LOG_INFO);
+            Module1.writeLog("Switch server " + server + " to offline ", LogType.LOG_INFO);
             RegistryHelper.WriteRegistryRT($"rt{server}online", 0);
             GC.KeepAlive(this);
         }
@@ -468,27 +445,27 @@ namespace hsmVirtual
         {
             if (server == RT_SERVER_PRIMARY)
             {
-                __Global.__g_rt1_online = true;
+                Module1.esq = true;
             }
             else
             {
-                __Global.__g_rt2_online = true;
+                Module1.eso = true;
             }
-            __Global.writeLog("Switch server " + server + " to online ", LogType.LOG_INFO);
+            Module1.writeLog("Switch server " + server + " to online ", LogType.LOG_INFO);
             RegistryHelper.WriteRegistryRT($"rt{server}online", 1);
             GC.KeepAlive(this);
         }
 
         private void syncMutexLock()
         {
-            __Global.writeLog("clientManager::syncMutex.Lock", LogType.LOG_INFO);
+            Module1.writeLog("clientManager::syncMutex.Lock", LogType.LOG_INFO);
             syncMutex.WaitOne();
             GC.KeepAlive(this);
         }
 
         private void syncMutexUnLock()
         {
-            __Global.writeLog("clientManager::syncMutex.UnLock", LogType.LOG_INFO);
+            Module1.writeLog("clientManager::syncMutex.UnLock", LogType.LOG_INFO);
             syncMutex.ReleaseMutex();
             GC.KeepAlive(this);
         }
@@ -499,21 +476,21 @@ namespace hsmVirtual
         /// </summary>
         private void emailSyncMutexLock()
         {
-            __Global.writeLog("clientManager::emailSyncMutex.Lock", LogType.LOG_INFO);
+            Module1.writeLog("clientManager::emailSyncMutex.Lock", LogType.LOG_INFO);
             emailSyncMutex.WaitOne();
             GC.KeepAlive(this);
         }
 
         private void emailSyncMutexUnLock()
         {
-            __Global.writeLog("clientManager::emailSyncMutex.UnLock", LogType.LOG_INFO);
+            Module1.writeLog("clientManager::emailSyncMutex.UnLock", LogType.LOG_INFO);
             emailSyncMutex.ReleaseMutex();
             GC.KeepAlive(this);
         }
 
         private void verifyUnipersonalPolicy([MarshalAs(UnmanagedType.U1)] bool isNewUser, int policyId, string userLoginId, string userName, string userEmail, string xmlPolicies, string token, int templateId)
         {
-            __Global.writeLog($"DRG - START verifyUnipersonalPolicy {userLoginId} ", LogType.LOG_INFO);
+            Module1.writeLog($"DRG - START verifyUnipersonalPolicy {userLoginId} ", LogType.LOG_INFO);
             ActionHelper.PerformUnipersonalPolicyVerification(this.sid, isNewUser, policyId, userLoginId, userName, userEmail, xmlPolicies, token, templateId);
             GC.KeepAlive(this);
         }
@@ -523,7 +500,7 @@ namespace hsmVirtual
         /// if it is missing. Writing to HKLM needs administrative rights; a failure is logged and
         /// swallowed, so the caller is not told.
         /// </summary>
-        private void installCACertificateInRegistry(string keyName, string x509_b64_raw)
+        internal void installCACertificateInRegistry(string keyName, string x509_b64_raw)
         {
             RegistryKey registryKey = null;
             RegistryKey registryKey2 = null;
@@ -538,8 +515,8 @@ namespace hsmVirtual
             catch (Exception ex2)
             {
                 ex = ex2;
-                __Global.writeLog("Error in installCACertificateInRegistry", LogType.LOG_ERROR);
-                __Global.writeLog(ex.Message, LogType.LOG_ERROR);
+                Module1.writeLog("Error in installCACertificateInRegistry", LogType.LOG_ERROR);
+                Module1.writeLog(ex.Message, LogType.LOG_ERROR);
             }
             GC.KeepAlive(this);
         }

@@ -7,6 +7,16 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class ChangePassword
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public ChangePassword(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._currentPassword = RTCore.RTProcessHandler.getXmlValue(message, "currentPassword");
+            this._newPassword = RTCore.RTProcessHandler.getXmlValue(message, "newPassword");
+        }
+
         private string _sid;
 
         private string _currentPassword;

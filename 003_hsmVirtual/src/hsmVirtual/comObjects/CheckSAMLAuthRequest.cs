@@ -7,6 +7,15 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class CheckSAMLAuthRequest
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public CheckSAMLAuthRequest(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._authRequestId = RTCore.RTProcessHandler.getXmlValue(message, "authRequestId");
+        }
+
         private string _sid;
 
         private string _authRequestId;

@@ -7,6 +7,15 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class CreateOAUTH2AuthRequest
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public CreateOAUTH2AuthRequest(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._domain = RTCore.RTProcessHandler.getXmlValue(message, "domain");
+        }
+
         private string _sid;
 
         private string _domain;

@@ -7,6 +7,15 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class GetPublicCertificate
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public GetPublicCertificate(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._certificateHash = RTCore.RTProcessHandler.getXmlValue(message, "certificateHash");
+        }
+
         private string _sid;
 
         private string _certificateHash;

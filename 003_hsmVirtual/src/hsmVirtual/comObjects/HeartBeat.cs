@@ -7,6 +7,14 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class HeartBeat
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public HeartBeat(string message)
+        {
+            this._token = RTCore.RTProcessHandler.getXmlValue(message, "token");
+        }
+
         private string _token;
 
         private int _heartBeatResult;

@@ -7,6 +7,16 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class Login
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public Login(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._username = RTCore.RTProcessHandler.getXmlValue(message, "Username");
+            this._password = RTCore.RTProcessHandler.getXmlValue(message, "Password");
+        }
+
         private string _sid;
 
         private string _username;

@@ -7,6 +7,17 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class MonitorParser
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public MonitorParser(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._currentUrl = RTCore.RTProcessHandler.getXmlValue(message, "currentUrl");
+            this._post_data = RTCore.RTProcessHandler.getXmlValue(message, "postData");
+            int.TryParse(RTCore.RTProcessHandler.getXmlValue(message, "pid"), out this._pid);
+        }
+
         private int _pid;
 
         private string _sid;

@@ -34,6 +34,27 @@ namespace hsmVirtual.comObjects
 
         public void SetTokenRequestEndpoint(string tokenRequestEndpoint) => this._tokenRequestEndpoint = tokenRequestEndpoint;
 
+        /// <summary>
+        /// The reply as TelveDex.RTTrayResponse reads it: one element per field that is set.
+        /// </summary>
+        public string ToXml()
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            System.Xml.XmlElement root = doc.CreateElement("RTTrayResponse");
+            doc.AppendChild(root);
+            string[] fields = { "result", this._result, "personaltoken", this._personal_token, "requestAuth", this._requestAuth,
+                "requestAuthId", this._requestAuthId, "username", this._username, "clientId", this._clientId, "clientSecret", this._clientSecret,
+                "authorizationEndpoint", this._authorizationEndpoint, "tokenRequestEndpoint", this._tokenRequestEndpoint };
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                if (fields[i + 1] != null)
+                {
+                    root.AppendChild(doc.CreateElement(fields[i])).InnerText = fields[i + 1];
+                }
+            }
+            return doc.OuterXml;
+        }
+
         private string _result;
 
         private string _personal_token;

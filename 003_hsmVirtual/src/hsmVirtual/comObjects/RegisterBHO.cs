@@ -7,6 +7,15 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class RegisterBHO
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public RegisterBHO(string message)
+        {
+            int.TryParse(RTCore.RTProcessHandler.getXmlValue(message, "pid"), out this._pid);
+            this._unregister = RTCore.RTProcessHandler.containsXmlTag(message, "UnregisterBHO");
+        }
+
         private int _pid;
 
         private bool _unregister;

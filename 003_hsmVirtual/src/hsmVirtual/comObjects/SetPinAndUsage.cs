@@ -7,6 +7,18 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class SetPinAndUsage
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public SetPinAndUsage(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._certificate_id = RTCore.RTProcessHandler.getXmlValue(message, "certificateId");
+            this._pin = RTCore.RTProcessHandler.getXmlValue(message, "pin");
+            this._usage_reason = RTCore.RTProcessHandler.getXmlValue(message, "usageReason");
+            this._user_cancelled = "true".Equals(RTCore.RTProcessHandler.getXmlValue(message, "userCancelled"), System.StringComparison.OrdinalIgnoreCase);
+        }
+
         private string _sid;
         private string _certificate_id;
         private string _pin;

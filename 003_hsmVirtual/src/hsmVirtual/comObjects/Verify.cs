@@ -8,6 +8,22 @@ namespace hsmVirtual.comObjects
     /// </summary>
     public class Verify
     {
+        /// <summary>
+        /// Reads the fields from the request message's elements.
+        /// </summary>
+        public Verify(string message)
+        {
+            this._sid = RTCore.RTProcessHandler.getXmlValue(message, "sid");
+            this._userPassword = RTCore.RTProcessHandler.getXmlValue(message, "userPassword");
+            this._certificatePin = RTCore.RTProcessHandler.getXmlValue(message, "certificatePin");
+            this._userName = RTCore.RTProcessHandler.getXmlValue(message, "userFullName");
+            this._userEmail = RTCore.RTProcessHandler.getXmlValue(message, "userEmail");
+            this._userToken = RTCore.RTProcessHandler.getXmlValue(message, "userToken");
+            this._isNewUser = "true".Equals(RTCore.RTProcessHandler.getXmlValue(message, "isNewUser"), System.StringComparison.OrdinalIgnoreCase);
+            int.TryParse(RTCore.RTProcessHandler.getXmlValue(message, "policyId"), out this._policyId);
+            int.TryParse(RTCore.RTProcessHandler.getXmlValue(message, "templateId"), out this._templateId);
+        }
+
         private string _sid;
 
         private bool _isNewUser;

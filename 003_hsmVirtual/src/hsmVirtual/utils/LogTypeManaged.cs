@@ -8,6 +8,12 @@ namespace hsmVirtual.utils
     {
         LOG_TYPE_DEBUG,
         LOG_TYPE_INFO,
-        LOG_TYPE_ERROR
+        LOG_TYPE_ERROR,
+        // The names 006 uses: aliases of the three above, and WARNING after them.
+        Info = LOG_TYPE_INFO,
+        INFO = LOG_TYPE_INFO,
+        Error = LOG_TYPE_ERROR,
+        WARNING,
+        Warn = WARNING
     }
 }
