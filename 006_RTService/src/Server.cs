@@ -59,6 +59,8 @@ namespace RTService {
 
 		public static void Main(string[] args) {
 			try {
+				// Nothing else configures the shared logger: the service writes one named log in the temp folder.
+				TorriVo.Loggers.LogManager.SetLogger("simplefile", Path.GetTempPath(), "RTService.log");
 				parseParameters(args);
 				if(isDebugMode) {
 					Server service = new Server();

@@ -10,8 +10,6 @@ using TelveDex.Constants;
 using hsmVirtual.utils;
 using RTCore;
 
-using RTAgentInterface.CommunicationModel;
-
 namespace RTService {
 	class TcpServer {
 		private const int CSP_ID = 0;

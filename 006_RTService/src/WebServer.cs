@@ -11,9 +11,7 @@ using RTAgentInterface.RTAgentServices;
 using System.ServiceModel;
 using TelveDex.Constants;
 using TelveDex.Helpers;
-using TelveDex.Utils;
 using TelveDex.Enums;
-using TelveDex.WriteFileController;
 using TelveDex;
 using RTService.Helpers;
 

@@ -77,6 +77,7 @@ namespace Tests.Base
             LogManager.Debug("debug-kept");
             LogManager.Finest("finest-dropped");
             LogManager.setLogLevel(LOG_LEVEL.ERROR);
+            LogManager.SetLogger("simplefile", dir, "after.log");
 
             string log;
             using (var reader = new StreamReader(new FileStream(Path.Combine(dir, "gate.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))

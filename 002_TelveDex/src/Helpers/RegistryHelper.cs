@@ -36,6 +36,8 @@ namespace TelveDex.Helpers
     /// </summary>
     public static class RegistryHelper
     {
+        // Mono: closing any key handle drops the handle other threads hold on the same key, so key use is serialized.
+        private static readonly object KeyLock = new object();
         public const string REGISTRY_SEPARATOR = "\\";
 
         #region public methods new format
@@ -170,6 +172,8 @@ namespace TelveDex.Helpers
         #region private methods
         public static bool PathExists(RegistryKey baseRegistry, string path)
         {
+            lock (KeyLock)
+            {
             bool pathExists = false;
             try
             {
@@ -188,6 +192,7 @@ namespace TelveDex.Helpers
                 LogManager.Error("An error occurred trying to check path exists", e);
             }
             return pathExists;
+            }
         }
 
         /// <summary>
@@ -195,6 +200,8 @@ namespace TelveDex.Helpers
         /// </summary>
         public static void CreatePath(RegistryKey baseRegistry, string path)
         {
+            lock (KeyLock)
+            {
             try
             {
                 baseRegistry.CreateSubKey(path).Close();
@@ -203,10 +210,13 @@ namespace TelveDex.Helpers
             {
                 // Errors are deliberately ignored
             }
+            }
         }
 
         public static void DeletePath(RegistryKey baseRegistry, string path)
         {
+            lock (KeyLock)
+            {
             try
             {
                 // DeleteSubKey fails when the key still has child keys; that failure is only
@@ -217,10 +227,13 @@ namespace TelveDex.Helpers
             {
                 LogManager.Error("An error occurred trying to delete path " + path, e);
             }
+            }
         }
 
         public static string[] GetKeyNames(RegistryKey baseRegistryKey, string subKey)
         {
+            lock (KeyLock)
+            {
             RegistryKey rk = baseRegistryKey.OpenSubKey(subKey);
             if (rk == null)
             {
@@ -239,6 +252,7 @@ namespace TelveDex.Helpers
             finally
             {
                 rk.Close();
+            }
             }
         }
 
@@ -311,6 +325,8 @@ namespace TelveDex.Helpers
 
         public static object Read(RegistryKey baseRegistryKey, string subKey, string keyName)
         {
+            lock (KeyLock)
+            {
             RegistryKey rk = baseRegistryKey.OpenSubKey(subKey);
             // Si la clave no existe retornamos null
             if (rk == null)
@@ -335,10 +351,13 @@ namespace TelveDex.Helpers
             {
                 rk.Close();
             }
+            }
         }
 
         public static bool Delete(RegistryKey baseRegistry, string path, string keyname)
         {
+            lock (KeyLock)
+            {
             try
             {
                 // rk is null if the path is missing, so the dereference throws and the caller sees
@@ -366,10 +385,13 @@ namespace TelveDex.Helpers
             {
                 throw new RegistryHelperCannotPerformOperationsException("no se ha podido eliminar en el registro", e);
             }
+            }
         }
 
         private static bool Write(RegistryKey baseRegistry, string path, string KeyName, object Value, RegistryValueKind kind)
         {
+            lock (KeyLock)
+            {
             try
             {
                 // CreateSubKey opens the key or creates the whole path, so writes never fail for a
@@ -385,6 +407,7 @@ namespace TelveDex.Helpers
             catch (Exception e)
             {
                 throw new RegistryHelperCannotPerformOperationsException("no se ha podido escribir en el registro", e);
+            }
             }
         }
         private static string GetSubkeyByPathOption(RegistryEntryPathOption pathOption)

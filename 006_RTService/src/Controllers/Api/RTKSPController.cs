@@ -27,6 +27,7 @@ namespace RTService.Controllers.Api
     using System.Text.RegularExpressions;
     using System.Threading;
     using CertificateInfo_Hsm = hsmVirtual.comObjects.CertificateInfo;
+    using X509Certificate2Helper = RTService.Helpers.X509Certificate2Helper;
 
     /// <summary>
     /// RTKSP API Controller.
@@ -1061,7 +1062,7 @@ namespace RTService.Controllers.Api
             if (tryToCall == maxRetries)
             {
                 string url = CryptoHelper.DecryptCipheredTextInBase64(((NCryptBaseModel)sendModel).Url);
-                cspUI.setShowUrl(Resources.Resources.PINTRIESEXCEEDED, url);
+                cspUI.setShowUrl(Resources.PINTRIESEXCEEDED, url);
             }
             returnModel = new ReturnModel { ErrorCode = 3 };
             return true;
