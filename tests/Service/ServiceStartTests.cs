@@ -69,7 +69,7 @@ namespace Tests.Service
             }
         }
 
-        private static Process StartService(string dir)
+        internal static Process StartService(string dir)
         {
             string root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "RTAgent.slnx"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
@@ -93,7 +93,7 @@ namespace Tests.Service
             return process;
         }
 
-        private static void WaitForPort(Process service, int port)
+        internal static void WaitForPort(Process service, int port)
         {
             var deadline = DateTime.UtcNow.AddSeconds(60);
             while (true)
@@ -115,7 +115,7 @@ namespace Tests.Service
             }
         }
 
-        private static string TcpRequest(int command, string payload)
+        internal static string TcpRequest(int command, string payload)
         {
             using (var client = new TcpClient())
             {
