@@ -71,26 +71,7 @@ namespace Tests.Service
 
         internal static Process StartService(string dir)
         {
-            string root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "RTAgent.slnx"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            string config = Path.GetFileName(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            string exe = Path.Combine(root, "006_RTService", "bin", config, "RTService.exe");
-            var info = new ProcessStartInfo("mono", "\"" + exe + "\" /debug")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                WorkingDirectory = Path.GetDirectoryName(exe),
-            };
-            info.EnvironmentVariables["HOME"] = dir;
-            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(dir, "registry");
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process process = Process.Start(info);
-            process.OutputDataReceived += (s, e) => { };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            return process;
+            return RunningService.Launch(Path.Combine(RunningService.Root, "006_RTService", "bin", RunningService.Config, "RTService.exe"), "/debug", dir);
         }
 
         internal static void WaitForPort(Process service, int port)
