@@ -6,12 +6,26 @@ namespace RTService.Helpers
     public static class X509Certificate2Helper
     {
         /// <summary>
-        /// The cast requires the key to be RSACng. A certificate without an RSA key gives null here
+        /// The key is exported by CNG (RSACng). A certificate without an RSA key gives null here
         /// and the next member access throws.
         /// </summary>
         public static byte[] GetRsaPublicBlobFromX509Certificate2(X509Certificate2 x509Certificate2)
         {
-            return ((RSACng)x509Certificate2.GetRSAPublicKey()).Key.Export(new CngKeyBlobFormat("RSAPUBLICBLOB"));
+            RSA rsa = x509Certificate2.GetRSAPublicKey();
+            if (!(rsa is RSACng))
+            {
+                // Mono has no CNG: the same BCRYPT_RSAKEY_BLOB ("RSA1", bit length, exponent and modulus sizes, 0, 0, exponent, modulus) from the key's parameters.
+                RSAParameters key = rsa.ExportParameters(false);
+                var blob = new System.IO.MemoryStream();
+                foreach (int field in new[] { 0x31415352, key.Modulus.Length * 8, key.Exponent.Length, key.Modulus.Length, 0, 0 })
+                {
+                    blob.Write(System.BitConverter.GetBytes(field), 0, 4);
+                }
+                blob.Write(key.Exponent, 0, key.Exponent.Length);
+                blob.Write(key.Modulus, 0, key.Modulus.Length);
+                return blob.ToArray();
+            }
+            return ((RSACng)rsa).Key.Export(new CngKeyBlobFormat("RSAPUBLICBLOB"));
         }
 
         public static byte[] GetProperty(X509Certificate2 x509Certificate2, string propertyName)

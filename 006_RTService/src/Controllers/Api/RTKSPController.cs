@@ -145,7 +145,7 @@ namespace RTService.Controllers.Api
                 if (nCryptGetPropertyModel.SID == Constants.SYSTEM_ACCOUNT_SID)
                 {
                     // If so, use for keys admin.
-                    nCryptGetPropertyModel.SID = WindowsIdentity.GetCurrent().User.Value;
+                    nCryptGetPropertyModel.SID = TelveDex.SystemUtils.GetSid();
                 }
                 CspUI CspUI = CspUI.getInstance(nCryptGetPropertyModel.SID);
 
@@ -299,7 +299,11 @@ namespace RTService.Controllers.Api
                         return certthumbprint.Equals(certofusedthumbprint);
                     });
                 // Convert the public key of the cert to a RSAPublicBlob.
-                byte[] blob = X509Certificate2Helper.GetRsaPublicBlobFromX509Certificate2(new X509Certificate2(Encoding.UTF8.GetBytes(certificateInfo._x509_64)));
+                X509Certificate2 certificate;
+                try { certificate = new X509Certificate2(Encoding.UTF8.GetBytes(certificateInfo._x509_64)); }
+                // Mono does not read base64 text as a certificate: decode it first.
+                catch (CryptographicException) { certificate = new X509Certificate2(Convert.FromBase64String(certificateInfo._x509_64)); }
+                byte[] blob = X509Certificate2Helper.GetRsaPublicBlobFromX509Certificate2(certificate);
 
                 if (exportKeyKSPModel.OnlyLength)
                 {
@@ -377,7 +381,7 @@ namespace RTService.Controllers.Api
                 if (signHashKSPModel.SID == Constants.SYSTEM_ACCOUNT_SID)
                 {
                     // If so, use for keys admin.
-                    signHashKSPModel.SID = WindowsIdentity.GetCurrent().User.Value;
+                    signHashKSPModel.SID = TelveDex.SystemUtils.GetSid();
                 }
 
                 CspUI CspUI = CspUI.getInstance(signHashKSPModel.SID);
@@ -529,7 +533,7 @@ namespace RTService.Controllers.Api
                 if (decryptModel.SID == Constants.SYSTEM_ACCOUNT_SID)
                 {
                     // If so, use for keys admin.
-                    decryptModel.SID = WindowsIdentity.GetCurrent().User.Value;
+                    decryptModel.SID = TelveDex.SystemUtils.GetSid();
                 }
                 CspUI CspUI = CspUI.getInstance(decryptModel.SID);
 
@@ -1117,8 +1121,9 @@ namespace RTService.Controllers.Api
                 }
                 else
                 {
+                    // SystemUtils.GetSid: WindowsIdentity.User, with the SID rule where Mono lacks it.
                     return !(authMode.ToLower() == "LocalUsers".ToLower())
-                        || cspUI.getToken() != WindowsIdentity.GetCurrent().User.Value;
+                        || cspUI.getToken() != TelveDex.SystemUtils.GetSid();
                 }
             }
 
