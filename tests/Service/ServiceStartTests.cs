@@ -101,7 +101,8 @@ namespace Tests.Service
             using (var client = new TcpClient())
             {
                 client.Connect(IPAddress.Loopback, 51598);
-                client.ReceiveTimeout = 30000;
+                // The push channel (id 2) answers IdleMessage only after 30 s.
+                client.ReceiveTimeout = 60000;
                 NetworkStream stream = client.GetStream();
                 byte[] body = Encoding.UTF8.GetBytes(payload);
                 byte[] head = Encoding.UTF8.GetBytes(body.Length + "|" + command + "|");
