@@ -178,14 +178,14 @@ namespace RTCore
             X509Certificate2 x509 = new X509Certificate2(Convert.FromBase64String(certificate._x509_64));
             RSAParameters rsa = x509.GetRSAPublicKey().ExportParameters(false);
             string alias = Encoding.Unicode.GetString(Convert.FromBase64String(certificate._certificate_alias));
-            byte[] id = Encoding.UTF8.GetBytes(certificate._id);
-            certificate.certificateAttributes1 = attributes("CKA_CLASS", ulongValue(CKO_CERTIFICATE), "CKA_TOKEN", new byte[] { 1 }, "CKA_PRIVATE", new byte[] { 0 },
+            byte[] id = Encoding.UTF8.GetBytes(certificate._id), label = Encoding.UTF8.GetBytes(alias);
+            certificate.certificateAttributes1 = attributes("CKA_CLASS", ulongValue(CKO_CERTIFICATE), "CKA_LABEL", label, "CKA_TOKEN", new byte[] { 1 }, "CKA_PRIVATE", new byte[] { 0 },
                 "CKA_ID", id, "CKA_CERTIFICATE_TYPE", ulongValue(CKC_X_509), "CKA_SUBJECT", x509.SubjectName.RawData, "CKA_ISSUER", x509.IssuerName.RawData,
                 "CKA_SERIAL_NUMBER", derInteger(x509.GetSerialNumber()), "CKA_VALUE", x509.RawData);
-            certificate.certificateAttributes2 = attributes("CKA_CLASS", ulongValue(CKO_PRIVATE_KEY), "CKA_KEY_TYPE", ulongValue(CKK_RSA), "CKA_TOKEN", new byte[] { 1 },
+            certificate.certificateAttributes2 = attributes("CKA_CLASS", ulongValue(CKO_PRIVATE_KEY), "CKA_LABEL", label, "CKA_KEY_TYPE", ulongValue(CKK_RSA), "CKA_TOKEN", new byte[] { 1 },
                 "CKA_PRIVATE", new byte[] { 1 }, "CKA_ID", id, "CKA_SUBJECT", x509.SubjectName.RawData, "CKA_SIGN", new byte[] { 1 }, "CKA_DECRYPT", new byte[] { 1 },
                 "CKA_SENSITIVE", new byte[] { 1 }, "CKA_EXTRACTABLE", new byte[] { 0 }, "CKA_MODULUS", rsa.Modulus, "CKA_PUBLIC_EXPONENT", rsa.Exponent);
-            certificate.certificateAttributes3 = attributes("CKA_CLASS", ulongValue(CKO_PUBLIC_KEY), "CKA_KEY_TYPE", ulongValue(CKK_RSA), "CKA_TOKEN", new byte[] { 1 },
+            certificate.certificateAttributes3 = attributes("CKA_CLASS", ulongValue(CKO_PUBLIC_KEY), "CKA_LABEL", label, "CKA_KEY_TYPE", ulongValue(CKK_RSA), "CKA_TOKEN", new byte[] { 1 },
                 "CKA_PRIVATE", new byte[] { 0 }, "CKA_ID", id, "CKA_SUBJECT", x509.SubjectName.RawData, "CKA_VERIFY", new byte[] { 1 }, "CKA_ENCRYPT", new byte[] { 1 },
                 "CKA_MODULUS", rsa.Modulus, "CKA_PUBLIC_EXPONENT", rsa.Exponent);
             certificate.certificateAttributes1_handle = insertDBObject(sessionId, certificate, alias, certificate.certificateAttributes1);

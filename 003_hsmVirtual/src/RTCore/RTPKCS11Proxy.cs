@@ -390,8 +390,8 @@ namespace RTCore
 
 		/// <summary>
 		/// Fills attributes in place. When pValue is null, only ulValueLen is set, as a size query.
-		/// When pValue is set, it must be at least as long as the stored value. If no row matches,
-		/// nothing changes and CKR_OK is still returned.
+		/// When pValue is set, it must be at least as long as the stored value. A handle with no row
+		/// in that session gives CKR_OBJECT_HANDLE_INVALID.
 		/// </summary>
 		private static ActionMessagePKCS11.CKR getDBPKCS11Attribute(ulong handle, int sessionId, List<PKCS11_CK_ATTRIBUTE> attributes)
 		{
@@ -476,6 +476,9 @@ namespace RTCore
 						i = i + 1;
 					} while ((i < attributes.Count));
 				}
+			} else {
+				cmdResultSet.Close();
+				return ActionMessagePKCS11.CKR.CKR_OBJECT_HANDLE_INVALID;
 			}
 			cmdResultSet.Close();
 			return ActionMessagePKCS11.CKR.CKR_OK;
@@ -508,6 +511,10 @@ namespace RTCore
 				return;
 			}
 			this.CloseAndDeleteDatabase();
+		}
+		~RTPKCS11Proxy()
+		{
+			this.Dispose(false);
 		}
 		private void DisposeManagedResources()
 		{
