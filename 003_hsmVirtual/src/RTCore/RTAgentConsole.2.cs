@@ -45,12 +45,12 @@ namespace RTCore
         }
 
         /// <summary>
-        /// The server's allowUrl for the page, in the session of the user's client (made on first
-        /// use).
+        /// The server's allowUrl for the page, in the session of the user's client (made anew when
+        /// the user's login token changed).
         /// </summary>
         internal static bool allowedOnServer(ref clientManager client, string sid, string url, string postData, string browserType, string processName, string containerName)
         {
-            if (client == null || client.sid != sid)
+            if (client == null || client.sid != sid || client.userId != CspUI.getInstance(sid).getToken())
             {
                 client = new clientManager(sid);
                 client.browserType = browserType;
@@ -68,8 +68,8 @@ namespace RTCore
     {
         /// <summary>
         /// SetCurrentUrl of the Chrome/Edge extension (TCP ids 4 and 8, HTTP ids 4 and 8): stores
-        /// the page of that browser process and answers OkResponse XML with true when its host is
-        /// one the user signed in on from this process and the server allows the URL.
+        /// the page of that browser process and answers OkResponse XML with true when the server
+        /// allows the URL in the user's session (asked once a minute per page, see lookupCache).
         /// </summary>
         public static string processMessage(string message, string processName)
         {
@@ -97,16 +97,12 @@ namespace RTCore
             bool response;
             if (!handle.lookupCache(url, postData, out response))
             {
-                response = handle.isAuthenticatedUrl(url);
-                if (response)
+                if (handle._hsmCommonWrapper == null)
                 {
-                    if (handle._hsmCommonWrapper == null)
-                    {
-                        handle._hsmCommonWrapper = new hsmCommonWrapper();
-                    }
-                    response = IEMonitorHandle.allowedOnServer(ref handle._hsmCommonWrapper._manager, monitorMessage.getSid(), url, postData,
-                        processName == "msedge" ? "EDGE" : "CH", processName + ".exe", handle.containerName);
+                    handle._hsmCommonWrapper = new hsmCommonWrapper();
                 }
+                response = IEMonitorHandle.allowedOnServer(ref handle._hsmCommonWrapper._manager, monitorMessage.getSid(), url, postData,
+                    processName == "msedge" ? "EDGE" : "CH", processName + ".exe", handle.containerName);
                 handle.urlCache.Add(new UrlCacheEntry(url, postData, response, DateTime.Now));
             }
             Module1.writeLog("ChromeMonitorHandle::processMessage END: " + response, LogType.Info);

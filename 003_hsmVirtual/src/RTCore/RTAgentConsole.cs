@@ -111,8 +111,6 @@ namespace RTCore
             OkResponse ok = null;
             Exception ex = null;
 
-            // Stays null when the message matches neither branch, so the caller receives null
-            // instead of an XML reply.
             String response = null;
 
             Module1.writeLog("IEMonitorHandle::processMessage START: " + message, LogType.Info);
@@ -179,8 +177,10 @@ namespace RTCore
                     ok = new OkResponse(authenticated, null);
                     response = ok.toXml();
                 }
-
-               
+                else
+                {
+                    response = new OkResponse(false, "unknown message").toXml();
+                }
             }
             catch (Exception e)
             {
