@@ -60,9 +60,11 @@ namespace RTCore
                 result._error = true;
                 return result;
             }
-            if (_manager == null || _manager.sid != sid || _manager.pid != pid)
+            token = token ?? CspUI.getInstance(sid).getToken();
+            // A new login (another token) needs a new session too.
+            if (_manager == null || _manager.sid != sid || _manager.pid != pid || _manager.userId != token)
             {
-                _manager = new clientManager(sid, token ?? CspUI.getInstance(sid).getToken());
+                _manager = new clientManager(sid, token);
                 _manager.process = process;
                 _manager.originalProcess = process;
                 _manager.commandLine = commandLine;
@@ -126,6 +128,7 @@ namespace RTCore
                     return cspError(call, "SESSION_NOT_INITIATED");
                 }
                 comObjects.lunaCSPFunctionCall function = (comObjects.lunaCSPFunctionCall)int.Parse(RTProcessHandler.getXmlValue(message, "_functionCall"));
+                PinInfo pinInfo = null;
                 if (isPrivateKeyFunction(function))
                 {
                     if (!checkAllowedProcess(_process, _commandLine ?? "", _sid))
@@ -139,7 +142,7 @@ namespace RTCore
                     }
                     if (certificate._needPin || certificate._usage_reason)
                     {
-                        PinInfo pinInfo = getPinInfo(certificate);
+                        pinInfo = getPinInfo(certificate);
                         pinInfo.waitForPin(true);
                         if (pinInfo.isUserCancelled())
                         {
@@ -152,7 +155,13 @@ namespace RTCore
                 }
                 string request = call.OuterXml;
                 string sessionId = _manager.getSessionId();
-                return _manager.callServer("lunaProxy", c => c.lunaProxy(clientManager.agentId(), sessionId, request));
+                string answer = _manager.callServer("lunaProxy", c => c.lunaProxy(clientManager.agentId(), sessionId, request));
+                // A PIN the server refuses is asked for again on the next call.
+                if (pinInfo != null && RTProcessHandler.getXmlValue(answer, "_response") == "false")
+                {
+                    pinInfo.resetPin();
+                }
+                return answer;
             }
             catch (Exception e)
             {
