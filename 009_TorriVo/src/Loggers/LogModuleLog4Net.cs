@@ -27,38 +27,38 @@ namespace TorriVo.Loggers
         {
             // Finest has no log4net level of its own and is written at Info.
             if(LogManager.getLogLevel() >= Enums.LOG_LEVEL.FINEST)
-                log4net.LogManager.GetLogger(type.Namespace).Info(message);
+                log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Info(message);
         }
 
         public override void Finest(Type type, String message, Exception e)
         {
             // The exception argument is not written here; only the message reaches the log.
             if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.FINEST)
-                log4net.LogManager.GetLogger(type.Namespace).Info(message);
+                log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Info(message);
         }
 
         public override void Finest(Type type, Exception e)
         {
             if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.FINEST)
-                log4net.LogManager.GetLogger(type.Namespace).Info(e);
+                log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Info(e);
         }
 
         public override void Debug(Type type, String message)
         {
             if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.DEBUG)
-                log4net.LogManager.GetLogger(type.Namespace).Debug(message);
+                log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Debug(message);
         }
 
         public override void Debug(Type type, String message, Exception e)
         {
             if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.DEBUG)
-                log4net.LogManager.GetLogger(type.Namespace).Debug(message, e);
+                log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Debug(message, e);
         }
 
         public override void Debug(Type type, Exception e)
         {
             if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.DEBUG)
-                log4net.LogManager.GetLogger(type.Namespace).Debug(e);
+                log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Debug(e);
         }
 
         /// <summary>
@@ -66,28 +66,28 @@ namespace TorriVo.Loggers
         /// </summary>
         public override void Error(Type type, String message)
         {
-            log4net.LogManager.GetLogger(type.Namespace).Error(message);
+            log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Error(message);
         }
 
         public override void Error(Type type, String message, Exception e)
         {
-            log4net.LogManager.GetLogger(type.Namespace).Error(message, e);
+            log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Error(message, e);
         }
 
         public override void Error(Type type, Exception e)
         {
-            log4net.LogManager.GetLogger(type.Namespace).Error(e);
+            log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Error(e);
         }
 
         public override void Info(Type type, String message)
         {
             if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.INFO)
-                 log4net.LogManager.GetLogger(type.Namespace).Info(message);
+                 log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Info(message);
         }
 
         public override void Force(Type type, String message)
         {
-            log4net.LogManager.GetLogger(type.Namespace).Info(message);
+            log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Info(message);
         }
 
         public override void Stress(Type type, String message)
@@ -97,7 +97,7 @@ namespace TorriVo.Loggers
             try
             {
                 if (LogManager.getLogLevel() >= Enums.LOG_LEVEL.DEBUG)
-                    log4net.LogManager.GetLogger(type.Namespace).Info("STRESS: " + message);
+                    log4net.LogManager.GetLogger(type.Namespace ?? type.Name).Info("STRESS: " + message);
             }
             catch (Exception e)
             {
