@@ -209,18 +209,18 @@ namespace FenraLia
                 else if (msgType == "AskUserForPin")
                 {
                     // The PIN prompt is a form, so it is marshalled onto the UI thread through
-                    // frmbase.
-                    FenraLia.frmbase.Invoke(FenraLia.frmbase.askForPINDelegate, new Object[] { o });
+                    // frmbase, without waiting for it: the channel goes on polling while it is open.
+                    FenraLia.frmbase.BeginInvoke(FenraLia.frmbase.askForPINDelegate, new Object[] { o });
                 }
                 else if (msgType == "CancelAskUserForPin")
                 {
-                    // Cancelling closes the open PIN window for that certificate id and removes it
-                    // from pinWindows.
+                    // Cancelling removes the open PIN window for that certificate id from
+                    // pinWindows and closes it on the UI thread.
                     frmAskForPin pinWindow = (frmAskForPin)frmAskForPin.pinWindows[(string)o["CertificateId"]];
                     if (pinWindow != null)
                     {
-                        pinWindow.Close();
                         frmAskForPin.pinWindows.Remove((string)o["CertificateId"]);
+                        pinWindow.BeginInvoke((MethodInvoker)pinWindow.Close);
                     }
                 }
 
@@ -234,7 +234,7 @@ namespace FenraLia
 
                 if (FenraLia.auth_mode == FenraLia.AuthMode.LocalUsers && endSession)
                 {
-                    FenraLia.frmbase.changeSessionStatus(AuthenticationProgress.Disconnected);
+                    FenraLia.frmbase.BeginInvoke((MethodInvoker)(() => FenraLia.frmbase.changeSessionStatus(AuthenticationProgress.Disconnected)));
                 }
             }
             catch (Exception e)

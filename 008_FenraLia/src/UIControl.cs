@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace FenraLia
@@ -47,6 +49,22 @@ namespace FenraLia
         public static void MaterialMessageBox(string text)
         {
             MessageBox.Show(text, ClientResources.getLiteral("ELLAREN_AGENT"));
+        }
+
+        /// <summary>
+        /// Opens a URL in the user's browser.
+        /// </summary>
+        public static void openUrl(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            // Mono: where no program opens URLs, the URL is logged for the user to open.
+            catch (Win32Exception) when (Type.GetType("Mono.Runtime") != null)
+            {
+                log.Error("Open in a browser: " + url);
+            }
         }
 
         private static void OnUIThread(Action action)

@@ -155,10 +155,11 @@ namespace FenraLia
                    (bool)ob["NeedUsageReason"],
                     (string)ob["PreviousUsageReason"]
                     );
-                // ShowDialog blocks until the PIN dialog closes. Registration in pinWindows
-                // happens only after that, and the using block then disposes the form.
+                // Registered in pinWindows while it is open, so that CancelAskUserForPin can
+                // close it.
+                frmAskForPin.pinWindows[(string)ob["CertificateId"]] = fPin;
                 fPin.ShowDialog(this);
-                frmAskForPin.pinWindows.Add((string)ob["CertificateId"], fPin);
+                frmAskForPin.pinWindows.Remove((string)ob["CertificateId"]);
             }
         }
 
@@ -199,7 +200,7 @@ namespace FenraLia
                             case 0:
                                 try
                                 {
-                                    Process.Start(url);
+                                    UIControl.openUrl(url);
                                     // The status is set to Progress only after Process.Start
                                     // succeeds. If the browser cannot be opened, the agent stays
                                     // Disconnected and the catch shows the error.
@@ -250,7 +251,7 @@ namespace FenraLia
                             case 0:
                                 try
                                 {
-                                    Process.Start(url);
+                                    UIControl.openUrl(url);
                                     FenraLia.frmbase.changeSessionStatus(AuthenticationProgress.Progress);
                                     // Same polling thread as for SAML2. CheckIDPAuth picks the
                                     // check call from auth_mode.
@@ -1181,7 +1182,7 @@ namespace FenraLia
                 // goes into the path of the personal-area login page.
                 Uri u = new Uri(url);
 
-                Process.Start($"https://{u.Host}:{u.Port}/personal/login-by-token/{personalAreaToken}");
+                UIControl.openUrl($"https://{u.Host}:{u.Port}/personal/login-by-token/{personalAreaToken}");
 
             }
             catch (Exception ex)

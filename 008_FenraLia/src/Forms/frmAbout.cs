@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Windows.Forms;
 using MaterialSkin.Controls;
 using FenraLia.Themes;
@@ -29,7 +28,7 @@ namespace FenraLia
         private static LinkLabel Link(string url)
         {
             LinkLabel link = new LinkLabel { Text = url, AutoSize = true };
-            link.LinkClicked += (s, e) => Process.Start(url);
+            link.LinkClicked += (s, e) => UIControl.openUrl(url);
             return link;
         }
 
@@ -46,7 +45,8 @@ namespace FenraLia
             }
             frmBase b = FenraLia.frmbase;
             lblStatus.Text = !b.connectionStatus ? ClientResources.getLiteral(b.connectionFailedSSLValidation ? "ABOUT_CONNECTION_ERROR_NOT_TRUSTED_SERVER" : "ABOUT_CONNECTION_ERROR")
-                : ClientResources.getLiteral(b.LoginStatus == AuthenticationProgress.Connect ? "ABOUT_STATUS_CONNECTED" : "ABOUT_STATUS_DISCONNECTED");
+                : ClientResources.getLiteral(b.LoginStatus == AuthenticationProgress.Connect ? "ABOUT_STATUS_CONNECTED"
+                    : FenraLia.auth_mode == FenraLia.AuthMode.ActivationCode ? "ABOUT_STATUS_NOT_ACTIVATED" : "ABOUT_STATUS_DISCONNECTED");
         }
     }
 }

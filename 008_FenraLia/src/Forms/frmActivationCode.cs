@@ -57,7 +57,12 @@ namespace FenraLia
                 Convert.ToBase64String(Encoding.UTF8.GetBytes(user)), Convert.ToBase64String(Encoding.UTF8.GetBytes(password)))));
             UIControl.showMessage("NOTIFY_TITLE", "ACTIVATION_CODE_SUCCESS");
             Close();
-            FenraLia.frmbase.loginWithSavedCredentials();
+            if (FenraLia.frmbase.loginWithSavedCredentials() == 0)
+            {
+                // The personal area depends on the session: the menu is refreshed with it.
+                FenraLia.frmbase.personal_area_allowed = (new ServiceCom(FenraLia.GetSid()).getAgentParameters() & (int)AgentMask.PersonalAreaAllowed) != 0;
+                FenraLia.frmbase.changeSessionStatus(AuthenticationProgress.Connect);
+            }
         }
     }
 }

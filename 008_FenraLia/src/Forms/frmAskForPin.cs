@@ -43,7 +43,8 @@ namespace FenraLia
             Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
             ok.Click += (s, e) => Answer();
             chkChangePin.CheckedChanged += (s, e) => lblNewPin.Visible = txtNewPin.Visible = lblRepeatPin.Visible = txtRepeatPin.Visible = chkChangePin.Checked;
-            FormClosed += (s, e) => { if (!answered) new ServiceCom(FenraLia.GetSid()).setPin(certificateId, "", "", true); };
+            // Closed unanswered by the user (the service's CancelAskUserForPin unregisters it first).
+            FormClosed += (s, e) => { if (!answered && pinWindows[certificateId] == this) new ServiceCom(FenraLia.GetSid()).setPin(certificateId, "", "", true); };
             AcceptButton = ok;
             CancelButton = cancel;
             FormLayout.Build(this, lblCertificate, lblMessage, lblPin, txtPin, lblReason, txtReason, chkChangePin, lblNewPin, txtNewPin, lblRepeatPin, txtRepeatPin, ok, cancel);

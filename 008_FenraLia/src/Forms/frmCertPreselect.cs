@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using MaterialSkin.Controls;
@@ -47,7 +49,8 @@ namespace FenraLia
             lstCertificates.Items.Clear();
             foreach (CertificateInfo certificate in certificates)
             {
-                lstCertificates.Items.Add(string.IsNullOrEmpty(certificate._certificate_alias) ? certificate._container_name : certificate._certificate_alias, preselected.Contains(certificate._id));
+                // The service sends the alias as base64 of its UTF-16 text.
+                lstCertificates.Items.Add(string.IsNullOrEmpty(certificate._certificate_alias) ? certificate._container_name : Encoding.Unicode.GetString(Convert.FromBase64String(certificate._certificate_alias)), preselected.Contains(certificate._id));
             }
         }
 

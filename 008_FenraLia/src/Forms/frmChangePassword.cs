@@ -42,14 +42,30 @@ namespace FenraLia
                 lblMessage.Text = ClientResources.getLiteral("DIFFERENT_PASSWORDS");
                 return;
             }
-            int res = new ServiceCom(FenraLia.GetSid()).ChangePassword(txtCurrent.Text, txtNew.Text);
-            if (res == 0)
+            LocalUsersLoginResults res = (LocalUsersLoginResults)new ServiceCom(FenraLia.GetSid()).ChangePassword(txtCurrent.Text, txtNew.Text);
+            if (res == LocalUsersLoginResults.SUCCESS)
             {
                 UIControl.showMessage("CHANGE_PASSWORD_SUCCESS_TITLE", "CHANGE_PASSWORD_SUCCESS_TEXT");
-                Close();
+                DialogResult = DialogResult.OK;
                 return;
             }
-            lblMessage.Text = ClientResources.getLiteral("CHANGE_PASSWORD_ERROR");
+            lblMessage.Text = ClientResources.getLiteral(MessageKey(res));
+        }
+
+        /// <summary>
+        /// The server answers a password change with the login result codes.
+        /// </summary>
+        private static string MessageKey(LocalUsersLoginResults res)
+        {
+            switch (res)
+            {
+                case LocalUsersLoginResults.WRONG_PASSWORD: return "CHANGE_PASSWORD_BAD_CURRENT";
+                case LocalUsersLoginResults.USER_MUST_CHANGE_PASSWORD_BY_POLICIES: return "ERROR_MUST_STICK_TO_POLICIES";
+                case LocalUsersLoginResults.CONNECTION_ERROR: return "CONNECTION_ERROR";
+                case LocalUsersLoginResults.CONNECTION_ERROR_NOT_TRUSTED_SERVER: return "CONNECTION_ERROR_NOT_TRUSTED_SERVER";
+                case LocalUsersLoginResults.INVALID_HA_STATE: return "ERROR_HA";
+                default: return "CHANGE_PASSWORD_ERROR";
+            }
         }
     }
 }

@@ -13,10 +13,15 @@ namespace FenraLia
     /// <summary>
     /// User name and password login (LocalUsers, LDAP) through the service; on success the session
     /// is connected and, where the agent allows it and the box is ticked, the credentials are saved
-    /// as frmBase.loginWithSavedCredentials reads them.
+    /// as frmBase.loginWithSavedCredentials reads them. A password that must be changed opens the
+    /// change-password form (the service keeps the session the server gave for it).
     /// </summary>
     public class frmLogin : MaterialForm
     {
+        // The login reply carries no wait time for a blocked user: the tray's retry interval is shown.
+        private const int BLOCKED_WAIT_SECONDS = 60;
+
+        private readonly ITheme theme;
         private readonly TextBox txtUser = new TextBox { Width = 260 };
         private readonly TextBox txtPassword = new TextBox { Width = 260, UseSystemPasswordChar = true };
         private readonly CheckBox chkRemember = new CheckBox { AutoSize = true };
@@ -24,6 +29,7 @@ namespace FenraLia
 
         public frmLogin(ITheme theme)
         {
+            this.theme = theme;
             Text = ClientResources.getLiteral("LOGIN");
             chkRemember.Text = ClientResources.getLiteral("REMEMBER_CREDENTIALS");
             Button ok = new Button { Text = ClientResources.getLiteral("OK") };
@@ -49,7 +55,7 @@ namespace FenraLia
             string password = txtPassword.Text;
             if (user.Length == 0 || password.Length == 0)
             {
-                lblMessage.Text = ClientResources.getLiteral("LOGIN_FAILED");
+                lblMessage.Text = ClientResources.getLiteral("LOGIN_ERROR");
                 return;
             }
             if ((FenraLia.frmbase.parametersMask & AgentMask.DefaultDomainAllowed) != 0 && !user.Contains("@") && !string.IsNullOrEmpty(FenraLia.default_domain))
@@ -71,7 +77,19 @@ namespace FenraLia
                 Close();
                 return;
             }
-            lblMessage.Text = ClientResources.getLiteral(MessageKey(res));
+            lblMessage.Text = string.Format(ClientResources.getLiteral(MessageKey(res)), BLOCKED_WAIT_SECONDS);
+            if (res == LocalUsersLoginResults.USER_MUST_CHANGE_PASSWORD || res == LocalUsersLoginResults.USER_MUST_CHANGE_PASSWORD_BY_POLICIES || res == LocalUsersLoginResults.PASSWORD_EXPIRED)
+            {
+                using (frmChangePassword change = new frmChangePassword(theme))
+                {
+                    change.clearContent();
+                    if (change.ShowDialog(this) == DialogResult.OK)
+                    {
+                        // The user logs in again with the new password.
+                        txtPassword.Text = lblMessage.Text = "";
+                    }
+                }
+            }
         }
 
         private static string MessageKey(LocalUsersLoginResults res)
@@ -84,13 +102,14 @@ namespace FenraLia
                 case LocalUsersLoginResults.USER_MUST_CHANGE_PASSWORD_BY_POLICIES: return "LOGIN_MUST_CHANGE_PASSWORD";
                 case LocalUsersLoginResults.PASSWORD_EXPIRED: return "ERROR_EXPIRED_PASSWORD";
                 case LocalUsersLoginResults.INVALID_HA_STATE: return "ERROR_HA";
-                case LocalUsersLoginResults.FAILED:
                 case LocalUsersLoginResults.USER_IS_BLOCKED:
-                case LocalUsersLoginResults.USER_DISABLED:
-                case LocalUsersLoginResults.WRONG_PASSWORD:
                 case LocalUsersLoginResults.WRONG_PASSWORD_BLOCK_PERMANENT:
-                case LocalUsersLoginResults.WRONG_PASSWORD_BLOCK_TEMPORARY: return "LOGIN_FAILED";
-                default: return "LOGIN_ERROR";
+                case LocalUsersLoginResults.WRONG_PASSWORD_BLOCK_TEMPORARY: return "ERROR_USER_BLOCKED";
+                // As the browser login shows a user that does not exist or is disabled.
+                case LocalUsersLoginResults.USER_DISABLED: return "ERROR_STATUS_USER";
+                case LocalUsersLoginResults.FAILED:
+                case LocalUsersLoginResults.WRONG_PASSWORD: return "LOGIN_FAILED";
+                default: return "ERROR";
             }
         }
     }

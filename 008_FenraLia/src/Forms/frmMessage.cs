@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MaterialSkin.Controls;
@@ -16,8 +15,10 @@ namespace FenraLia
             Text = ClientResources.getLiteral("ELLAREN_AGENT");
             string text = Regex.Replace(Regex.Replace(path ?? "", "<style.*?</style>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase), "<[^>]*>", " ");
             Match href = Regex.Match(path ?? "", "href=[\"']([^\"']+)[\"']", RegexOptions.IgnoreCase);
-            LinkLabel link = new LinkLabel { Text = string.IsNullOrEmpty(labelUrl) ? href.Groups[1].Value : labelUrl, AutoSize = true, Visible = href.Success };
-            link.LinkClicked += (s, e) => Process.Start(href.Groups[1].Value);
+            // The link of the text, else the page the message is about (labelUrl).
+            string target = href.Success ? href.Groups[1].Value : labelUrl;
+            LinkLabel link = new LinkLabel { Text = string.IsNullOrEmpty(labelUrl) ? target : labelUrl, AutoSize = true, Visible = !string.IsNullOrEmpty(target) };
+            link.LinkClicked += (s, e) => UIControl.openUrl(target);
             Button close = new Button { Text = ClientResources.getLiteral("CLOSE_BUTTON"), DialogResult = DialogResult.Cancel };
             CancelButton = close;
             FormLayout.Build(this, new Label { Text = Regex.Replace(text, @"\s+", " ").Trim(), AutoSize = true, MaximumSize = new System.Drawing.Size(400, 0) }, link, close);

@@ -29,7 +29,7 @@ namespace FenraLia
 
         public static void VerifyUnipersonalPolicy(bool isNewUser, int policyId, string userLoginId, string username, string userEmail, string userToken, string xmlPolicies, int templateId)
         {
-            FenraLia.frmbase.Invoke((MethodInvoker)delegate
+            FenraLia.frmbase.BeginInvoke((MethodInvoker)delegate
             {
                 TextBox password = new TextBox { Width = 260, UseSystemPasswordChar = true };
                 TextBox pin = new TextBox { Width = 260, UseSystemPasswordChar = true };
