@@ -22,15 +22,15 @@ namespace TorriVo.Loggers
         public LogModuleSimpleFile(String logpath, String logfile)
         {
             if (!logpath.EndsWith(Path.DirectorySeparatorChar.ToString())) { logpath += Path.DirectorySeparatorChar; };
-            // Opens in append mode, so entries from earlier runs are kept.
-            tw = new StreamWriter(String.Format("{0}{1}", logpath, logfile), true);
+            // Opens in append mode, so entries from earlier runs are kept; threads share the writer.
+            tw = TextWriter.Synchronized(new StreamWriter(String.Format("{0}{1}", logpath, logfile), true));
         }
         
         public LogModuleSimpleFile()
         {
            // Default file is named from the creation time; hh is the 12-hour clock, so the names
            // do not show whether the time is before or after noon.
-           tw = new StreamWriter(Path.GetTempPath() + "log-" + DateTime.Now.ToString("yyyy.MM.dd-hh.mm.ss") + ".txt");
+           tw = TextWriter.Synchronized(new StreamWriter(Path.GetTempPath() + "log-" + DateTime.Now.ToString("yyyy.MM.dd-hh.mm.ss") + ".txt"));
         }
 
         public override void Finest(Type type, string message)
