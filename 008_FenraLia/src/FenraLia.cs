@@ -207,7 +207,6 @@ namespace FenraLia
             RegistryKey myRegKey = Registry.CurrentUser;
             XmlElement elementCerts = null, elementStore, elementCert;
             XmlCDataSection cdata;
-            var winId = WindowsIdentity.GetCurrent();
 
 
             // The root element is named after the user's SID string.

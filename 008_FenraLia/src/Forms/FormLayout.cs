@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace FenraLia
@@ -19,6 +21,19 @@ namespace FenraLia
             form.MaximizeBox = false;
             form.MinimizeBox = false;
             form.ShowInTaskbar = false;
+        }
+
+        /// <summary>
+        /// The same, ended by OK (the Enter key, running onOk) and Cancel (the Esc key).
+        /// </summary>
+        public static void Build(Form form, Action onOk, params Control[] controls)
+        {
+            Button ok = new Button { Text = ClientResources.getLiteral("OK") };
+            Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
+            ok.Click += (s, e) => onOk();
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+            Build(form, controls.Concat(new Control[] { ok, cancel }).ToArray());
         }
     }
 }

@@ -23,12 +23,7 @@ namespace FenraLia
         public frmActivationCode(ITheme theme)
         {
             Text = ClientResources.getLiteral("ACTIVATION");
-            Button ok = new Button { Text = ClientResources.getLiteral("OK") };
-            Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
-            ok.Click += (s, e) => ActivateCode();
-            AcceptButton = ok;
-            CancelButton = cancel;
-            FormLayout.Build(this, new Label { Text = ClientResources.getLiteral("ACTIVATION_CODE"), AutoSize = true }, txtCode, lblMessage, ok, cancel);
+            FormLayout.Build(this, ActivateCode, new Label { Text = ClientResources.getLiteral("ACTIVATION_CODE"), AutoSize = true }, txtCode, lblMessage);
             theme.Style(this);
         }
 

@@ -39,15 +39,10 @@ namespace FenraLia
             chkChangePin.Text = ClientResources.getLiteral("CHANGE_PIN");
             lblNewPin.Text = ClientResources.getLiteral("NEW_PIN");
             lblRepeatPin.Text = ClientResources.getLiteral("REPEAT_PIN");
-            Button ok = new Button { Text = ClientResources.getLiteral("OK") };
-            Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
-            ok.Click += (s, e) => Answer();
             chkChangePin.CheckedChanged += (s, e) => lblNewPin.Visible = txtNewPin.Visible = lblRepeatPin.Visible = txtRepeatPin.Visible = chkChangePin.Checked;
             // Closed unanswered by the user (the service's CancelAskUserForPin unregisters it first).
             FormClosed += (s, e) => { if (!answered && pinWindows[certificateId] == this) new ServiceCom(FenraLia.GetSid()).setPin(certificateId, "", "", true); };
-            AcceptButton = ok;
-            CancelButton = cancel;
-            FormLayout.Build(this, lblCertificate, lblMessage, lblPin, txtPin, lblReason, txtReason, chkChangePin, lblNewPin, txtNewPin, lblRepeatPin, txtRepeatPin, ok, cancel);
+            FormLayout.Build(this, Answer, lblCertificate, lblMessage, lblPin, txtPin, lblReason, txtReason, chkChangePin, lblNewPin, txtNewPin, lblRepeatPin, txtRepeatPin);
             theme.Style(this);
         }
 

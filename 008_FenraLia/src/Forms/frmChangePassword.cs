@@ -19,14 +19,9 @@ namespace FenraLia
         public frmChangePassword(ITheme theme)
         {
             Text = ClientResources.getLiteral("CHANGE_PASSWORD");
-            Button ok = new Button { Text = ClientResources.getLiteral("OK") };
-            Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
-            ok.Click += (s, e) => ChangePassword();
-            AcceptButton = ok;
-            CancelButton = cancel;
-            FormLayout.Build(this, new Label { Text = ClientResources.getLiteral("CURRENT_PASSWORD"), AutoSize = true }, txtCurrent,
+            FormLayout.Build(this, ChangePassword, new Label { Text = ClientResources.getLiteral("CURRENT_PASSWORD"), AutoSize = true }, txtCurrent,
                 new Label { Text = ClientResources.getLiteral("NEW_PASSWORD"), AutoSize = true }, txtNew,
-                new Label { Text = ClientResources.getLiteral("REPEAT_PASSWORD"), AutoSize = true }, txtRepeat, lblMessage, ok, cancel);
+                new Label { Text = ClientResources.getLiteral("REPEAT_PASSWORD"), AutoSize = true }, txtRepeat, lblMessage);
             theme.Style(this);
         }
 

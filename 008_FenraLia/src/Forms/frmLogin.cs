@@ -32,13 +32,8 @@ namespace FenraLia
             this.theme = theme;
             Text = ClientResources.getLiteral("LOGIN");
             chkRemember.Text = ClientResources.getLiteral("REMEMBER_CREDENTIALS");
-            Button ok = new Button { Text = ClientResources.getLiteral("OK") };
-            Button cancel = new Button { Text = ClientResources.getLiteral("CANCEL"), DialogResult = DialogResult.Cancel };
-            ok.Click += (s, e) => Login();
-            AcceptButton = ok;
-            CancelButton = cancel;
-            FormLayout.Build(this, new Label { Text = ClientResources.getLiteral("USERNAME"), AutoSize = true }, txtUser,
-                new Label { Text = ClientResources.getLiteral("PASSWORD"), AutoSize = true }, txtPassword, chkRemember, lblMessage, ok, cancel);
+            FormLayout.Build(this, Login, new Label { Text = ClientResources.getLiteral("USERNAME"), AutoSize = true }, txtUser,
+                new Label { Text = ClientResources.getLiteral("PASSWORD"), AutoSize = true }, txtPassword, chkRemember, lblMessage);
             theme.Style(this);
         }
 
