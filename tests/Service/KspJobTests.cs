@@ -61,8 +61,11 @@ namespace Tests.Service
                 Assert.Equal(key.Exponent.Concat(key.Modulus), blob.Skip(24));
                 Assert.Equal("2|", Call("NCryptExportKey", Model(("KeyToExport", Alice.Thumbprint), ("BlobType", "RSAPRIVATEBLOB"))));
 
-                // Mono has no CNG key properties: the controller's error code, and the service lives on.
-                Assert.Equal("2|", Call("NCryptGetProperty", Model(("Key", Alice.Thumbprint), ("PszProperty", "Length"))));
+                // CNG's "Length" of the 2048-bit key: a little-endian DWORD; "Algorithm Group" "RSA" in UTF-16LE.
+                string[] length = Call("NCryptGetProperty", Model(("Key", Alice.Thumbprint), ("PszProperty", "Length"))).Split('|');
+                Assert.Equal("1", length[0]);
+                Assert.Equal(new byte[] { 0, 8, 0, 0 }, Output(length[1]));
+                Assert.Equal("RSA\0", Encoding.Unicode.GetString(Output(Call("NCryptGetProperty", Model(("Key", Alice.Thumbprint), ("PszProperty", "Algorithm Group"))).Split('|')[1])));
                 Assert.False(s.Service.HasExited);
             }
         }

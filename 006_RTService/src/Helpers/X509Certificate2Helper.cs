@@ -30,7 +30,29 @@ namespace RTService.Helpers
 
         public static byte[] GetProperty(X509Certificate2 x509Certificate2, string propertyName)
         {
-            return ((RSACng)x509Certificate2.GetRSAPublicKey()).Key.GetProperty(propertyName, CngPropertyOptions.None).GetValue();
+            RSA rsa = x509Certificate2.GetRSAPublicKey();
+            if (!(rsa is RSACng))
+            {
+                // Mono has no CNG: what CNG gives for an RSA key, from the key's parameters; null for a property it lacks.
+                switch (propertyName)
+                {
+                    case "Length": return System.BitConverter.GetBytes(rsa.ExportParameters(false).Modulus.Length * 8);
+                    case "Algorithm Group":
+                    case "Algorithm Name": return System.Text.Encoding.Unicode.GetBytes("RSA\0");
+                    default: return null;
+                }
+            }
+            return ((RSACng)rsa).Key.GetProperty(propertyName, CngPropertyOptions.None).GetValue();
+        }
+
+        /// <summary>
+        /// The certificate from the base64 text the server gives.
+        /// </summary>
+        public static X509Certificate2 FromBase64Text(string x509Base64)
+        {
+            try { return new X509Certificate2(System.Text.Encoding.UTF8.GetBytes(x509Base64)); }
+            // Mono does not read base64 text as a certificate: decode it first.
+            catch (CryptographicException) { return new X509Certificate2(System.Convert.FromBase64String(x509Base64)); }
         }
     }
 }

@@ -138,6 +138,7 @@ namespace RTService.Controllers.Api
         {
             string certofusedthumbprint;
             CngKey cngKey = null;
+            X509Certificate2 certificate = null;
             returnedModel = null;
             try
             {
@@ -169,8 +170,8 @@ namespace RTService.Controllers.Api
 
                     if (certificateInfo != null)
                     {
-                        cngKey = ((RSACng)(RSACertificateExtensions.GetRSAPublicKey(
-                        new X509Certificate2(Encoding.UTF8.GetBytes(certificateInfo._x509_64))))).Key;
+                        certificate = X509Certificate2Helper.FromBase64Text(certificateInfo._x509_64);
+                        cngKey = (RSACertificateExtensions.GetRSAPublicKey(certificate) as RSACng)?.Key;
                     }
                     else
                     {
@@ -182,7 +183,11 @@ namespace RTService.Controllers.Api
                 // Get parameter with default value for result.
                 byte[] result = new byte[0];
 
-                if (cngKey.HasProperty(nCryptGetPropertyModel.PszProperty, CngPropertyOptions.None))
+                if (cngKey == null && X509Certificate2Helper.GetProperty(certificate, nCryptGetPropertyModel.PszProperty) is byte[] value)
+                {
+                    result = value;
+                }
+                else if (cngKey != null && cngKey.HasProperty(nCryptGetPropertyModel.PszProperty, CngPropertyOptions.None))
                 {
                     result = cngKey.GetProperty(nCryptGetPropertyModel.PszProperty, CngPropertyOptions.None).GetValue();
                 }
@@ -299,11 +304,7 @@ namespace RTService.Controllers.Api
                         return certthumbprint.Equals(certofusedthumbprint);
                     });
                 // Convert the public key of the cert to a RSAPublicBlob.
-                X509Certificate2 certificate;
-                try { certificate = new X509Certificate2(Encoding.UTF8.GetBytes(certificateInfo._x509_64)); }
-                // Mono does not read base64 text as a certificate: decode it first.
-                catch (CryptographicException) { certificate = new X509Certificate2(Convert.FromBase64String(certificateInfo._x509_64)); }
-                byte[] blob = X509Certificate2Helper.GetRsaPublicBlobFromX509Certificate2(certificate);
+                byte[] blob = X509Certificate2Helper.GetRsaPublicBlobFromX509Certificate2(X509Certificate2Helper.FromBase64Text(certificateInfo._x509_64));
 
                 if (exportKeyKSPModel.OnlyLength)
                 {
