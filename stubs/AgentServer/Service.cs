@@ -145,7 +145,7 @@ namespace AgentServer
 
         int ChangePin(User user, string certificateId, string oldPin, string newPin)
         {
-            Cert cert = certs.FirstOrDefault(c => c.Owner == user && c.Id == certificateId);
+            Cert cert = FindCert(user, certificateId);
             if (cert == null) return Failed;
             if (cert.Pin != oldPin) return WrongPassword;
             cert.Pin = newPin;

@@ -95,6 +95,30 @@ namespace Tests.Service
             }
         }
 
+        [Fact]
+        public void ChangedPinFromTheTraySigns()
+        {
+            using (var s = new RunningService(AuthMode))
+            using (var tray = new Tray(Sid))
+            {
+                ServiceStartTests.WaitForPort(s.Service, RunningService.KspPort);
+                Assert.Equal(0, new ServiceComBase(Sid, 3).Login("alice", "alice-pass"));
+                // The tray's PIN window names the certificate by its thumbprint.
+                var com = new FenraLia.ServiceCom(Sid);
+                Assert.Equal(10, com.changePin(Alice.Thumbprint, "0000", "5678"));
+                Assert.Equal(0, com.changePin(Alice.Thumbprint, "1234", "5678"));
+
+                // The old PIN is refused and asked again; the new one signs.
+                byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("new pin"));
+                tray.Pins.Add("1234");
+                tray.Pins.Add("5678");
+                Assert.Equal("1|256", Call("NCryptSignHash", SignModel(hash, true)));
+                Assert.Equal(0, tray.Pins.Count);
+                string[] signed = Call("NCryptSignHash", SignModel(hash, false)).Split('|');
+                Assert.True(Alice.GetRSAPublicKey().VerifyHash(hash, Output(signed[1]), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+            }
+        }
+
         private static JObject SignModel(byte[] hash, bool onlyLength)
         {
             JObject model = Model(("KeyUseToSign", Alice.Thumbprint), ("BytesToSignInBase64", Convert.ToBase64String(hash)), ("AlgId", "SHA256"));
