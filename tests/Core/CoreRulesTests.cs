@@ -64,13 +64,22 @@ namespace Tests.Core
             Assert.Equal("CancelAskUserForPin", (string)cancel["MessageType"]);
             Assert.Equal("CERT1", (string)cancel["CertificateId"]);
 
-            // A setPin nothing waits for is refused; an idle poll ends a session the service lost.
+            // A setPin nothing waits for is refused; a login during an idle poll keeps its session,
+            // the old token's next poll ends the session the service no longer has.
             Assert.Equal(1, new TelveDex.RTTrayResponse(RTTrayHandle.processMessage("<TrayIconCall><setPin><sid>" + sid + "</sid><certificateId>NONE</certificateId></setPin></TrayIconCall>")).result);
             int timeout = CspUI.IDLE_TIMEOUT_MS;
-            CspUI.IDLE_TIMEOUT_MS = 100;
+            CspUI.IDLE_TIMEOUT_MS = 3000;
             try
             {
-                Assert.True((bool)JObject.Parse(CspUI.processMessage("{\"sid\":\"" + sid + "\",\"token\":\"stale\"}"))["EndSession"]);
+                CspUI.getInstance(sid).setToken("first");
+                string idle = null;
+                var poll = new Thread(() => idle = CspUI.processMessage("{\"sid\":\"" + sid + "\",\"token\":\"first\"}"));
+                poll.Start();
+                Thread.Sleep(1000);
+                CspUI.getInstance(sid).setToken("second");
+                poll.Join();
+                Assert.False((bool)JObject.Parse(idle)["EndSession"]);
+                Assert.True((bool)JObject.Parse(CspUI.processMessage("{\"sid\":\"" + sid + "\",\"token\":\"first\"}"))["EndSession"]);
                 Assert.False((bool)JObject.Parse(CspUI.processMessage("{\"sid\":\"" + sid + "\",\"token\":\"\"}"))["EndSession"]);
             }
             finally

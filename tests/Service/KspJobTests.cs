@@ -113,7 +113,7 @@ namespace Tests.Service
                 tray.Pins.Add("1234");
                 tray.Pins.Add("5678");
                 Assert.Equal("1|256", Call("NCryptSignHash", SignModel(hash, true)));
-                Assert.Equal(0, tray.Pins.Count);
+                Assert.Empty(tray.Pins);
                 string[] signed = Call("NCryptSignHash", SignModel(hash, false)).Split('|');
                 Assert.True(Alice.GetRSAPublicKey().VerifyHash(hash, Output(signed[1]), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
             }

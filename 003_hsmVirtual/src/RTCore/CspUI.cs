@@ -159,8 +159,8 @@ namespace RTCore
 
         /// <summary>
         /// The tray's long poll: {"sid","token"} gets the next message queued for that SID, or,
-        /// after IDLE_TIMEOUT_MS, an IdleMessage whose EndSession says that the tray holds a token
-        /// the service no longer has for that user.
+        /// after IDLE_TIMEOUT_MS, an IdleMessage whose EndSession says that the tray sent a token
+        /// the service no longer had for that user when the poll came in.
         /// </summary>
         public static string processMessage(string message)
         {
@@ -168,9 +168,10 @@ namespace RTCore
             string token = (string)request["token"];
             CspUI instance = getInstance((string)request["sid"]);
             JObject reply;
+            // The token sent was already not the user's session when the poll came in (a login during the wait keeps its session).
+            bool endSession = !string.IsNullOrEmpty(token) && token != instance.getToken();
             if (!instance._messages.TryTake(out reply, IDLE_TIMEOUT_MS))
             {
-                bool endSession = !string.IsNullOrEmpty(token) && token != instance.getToken();
                 reply = new JObject(new JProperty("MessageType", "IdleMessage"), new JProperty("EndSession", endSession));
             }
             return reply.ToString(Newtonsoft.Json.Formatting.None);
