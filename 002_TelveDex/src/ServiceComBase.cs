@@ -140,7 +140,7 @@ namespace TelveDex
             _token = String.Empty;
         }
 
-        protected RTTrayResponse HandleCalls(byte[] buffer)
+        protected virtual RTTrayResponse HandleCalls(byte[] buffer)
         {
             SendRequest(buffer);
             RTTrayResponse response = new RTTrayResponse(ReceiveResponse());

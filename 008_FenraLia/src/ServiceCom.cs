@@ -24,6 +24,22 @@ namespace FenraLia
         {
         }
 
+        /// <summary>
+        /// Every answer of the service passes here: the server's connection errors and its answers
+        /// set the tray's connection state (icon, About).
+        /// </summary>
+        protected override RTTrayResponse HandleCalls(byte[] buffer)
+        {
+            RTTrayResponse response = base.HandleCalls(buffer);
+            frmBase form = FenraLia.frmbase;
+            if (form != null && form.IsHandleCreated && (response.result >= 0 || response.result == (int)LocalUsersLoginResults.CONNECTION_ERROR
+                || response.result == (int)LocalUsersLoginResults.CONNECTION_ERROR_NOT_TRUSTED_SERVER))
+            {
+                form.BeginInvoke((Action)(() => form.changeConnectionStatus(response.result >= 0, response.result == (int)LocalUsersLoginResults.CONNECTION_ERROR_NOT_TRUSTED_SERVER)));
+            }
+            return response;
+        }
+
         private RTTrayResponse Call(string root, string call, params string[] fields)
         {
             XmlDocument xmlDoc = new XmlDocument();

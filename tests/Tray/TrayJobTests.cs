@@ -216,6 +216,26 @@ namespace Tests.Tray
         }
 
         [Fact]
+        public void ConnectionStatusFollowsTheServersAnswers()
+        {
+            using (var s = new RunningService(withAgentServer: false))
+            {
+                TrayUI.Run("LocalUsers", "", ui =>
+                {
+                    ui.Click("loginToolStripMenuItem", Fill<frmLogin>("alice", "alice-pass"));
+                    Assert.True(ui.Pump(() => !ui.Base.connectionStatus, 10));
+                    Step about = Cancel<frmAbout>();
+                    ui.Click("aboutToolStripMenuItem", about);
+                    Assert.Contains(L("ABOUT_CONNECTION_ERROR"), about.Texts);
+
+                    s.StartAgentServer();
+                    ui.Click("loginToolStripMenuItem", Fill<frmLogin>("alice", "alice-pass"));
+                    Assert.True(ui.Pump(() => ui.Base.connectionStatus, 10));
+                });
+            }
+        }
+
+        [Fact]
         public void AboutShowsVersionModeAndStatus()
         {
             Run("ActiveDirectory", "", ui =>
