@@ -63,7 +63,7 @@ namespace Tests.Service
             public void Dispose() => client.Close();
         }
 
-        /// <summary>The tray's side of a PIN prompt: waits for AskUserForPin on the push channel (id 2) and answers setPin on id 3.</summary>
+        /// <summary>The tray's side of a PIN prompt: waits for AskUserForPin on the push channel (id 2), answers setPin on id 3 and gives the prompt.</summary>
         private static Task<string> AnswerPin(RunningService s, string pin, bool cancel) => Task.Run(() =>
         {
             for (int i = 0; i < 4; i++)
@@ -73,7 +73,7 @@ namespace Tests.Service
                 {
                     string certificateId = Newtonsoft.Json.Linq.JObject.Parse(message)["CertificateId"].ToString();
                     Assert.Equal(0, new ServiceCom(Sid).setPin(certificateId, pin, "", cancel));
-                    return certificateId;
+                    return message;
                 }
             }
             return null;
@@ -102,7 +102,7 @@ namespace Tests.Service
                 byte[] data = Encoding.UTF8.GetBytes("document to sign");
                 Task<string> prompt = AnswerPin(s, "1234", false);
                 Assert.Equal("true", csp.Function(15, session, container, "<_hHash>" + hash + "</_hHash><_pbData64>" + Convert.ToBase64String(data) + "</_pbData64>")["_response"].InnerText);
-                Assert.Equal(certificate.Thumbprint, prompt.Result);
+                Assert.Contains("\"CertificateId\":\"" + certificate.Thumbprint + "\"", prompt.Result);
                 XmlElement signed = csp.Function(22, session, container, "<_hHash>" + hash + "</_hHash><_dwKeySpec>2</_dwKeySpec>");
                 Assert.Equal("0", signed["_lastError"].InnerText);
                 byte[] signature = Convert.FromBase64String(signed["_pbSignature64"].InnerText);
@@ -128,16 +128,16 @@ namespace Tests.Service
                 Assert.Equal("2148073494", csp.Function(1, session, "no-such-container")["_lastError"].InnerText); // NTE_BAD_KEYSET
                 Assert.Equal("CONTAINER_NOT_FOUND", csp.Function(15, session, "no-such-container")["_errorMessage"].InnerText);
 
-                // A PIN the server refuses is asked for again; a cancelled prompt refuses the call.
+                // A PIN the server refuses is asked for again, saying so; a cancelled prompt refuses the call.
                 string container = csp.Init(Sid, Process).SelectSingleNode("certs/CertificateInfo/_container_name").InnerText;
                 string prov = csp.Function(1, session, container)["_phProv"].InnerText;
                 string hash = csp.Function(2, session, container, "<_phProv>" + prov + "</_phProv><_algid>32772</_algid>")["_hHash"].InnerText;
                 Task<string> prompt = AnswerPin(s, "0000", false);
                 Assert.Equal("2148532331", csp.Function(22, session, container, "<_hHash>" + hash + "</_hHash>")["_lastError"].InnerText); // SCARD_W_WRONG_CHV
-                Assert.NotNull(prompt.Result);
+                Assert.Contains("\"FirstTime\":true", prompt.Result);
                 prompt = AnswerPin(s, "", true);
                 Assert.Equal("PIN_CANCELLED", csp.Function(22, session, container, "<_hHash>" + hash + "</_hHash>")["_errorMessage"].InnerText);
-                Assert.NotNull(prompt.Result);
+                Assert.Contains("\"FirstTime\":false", prompt.Result);
             }
         }
 

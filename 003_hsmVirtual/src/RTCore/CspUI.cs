@@ -29,6 +29,12 @@ namespace RTCore
         private readonly Dictionary<int, string> _cryptoSessionIds = new Dictionary<int, string>();
         private readonly BlockingCollection<JObject> _messages = new BlockingCollection<JObject>();
 
+        static CspUI()
+        {
+            // DalneTo's actions for a user's tray (VerifyUnipersonalPolicy) are queued for the tray of that SID.
+            DalneTo.Helpers.Actions.ActionHelper.TrayMessage += (sid, message) => getInstance(sid).addMessage(JObject.Parse(message));
+        }
+
         private CspUI(string sid)
         {
             _sid = sid;

@@ -166,6 +166,7 @@ namespace RTCore
             {
                 this._pinMutex.WaitOne();
                 this._pin = pin;
+                this._refused = false;
                 // The timestamp starts the pinlifetime count checked in waitForPin.
                 this._timestamp = DateTime.Now;              
                 this._usage_reason = usageReason;
@@ -191,6 +192,21 @@ namespace RTCore
             _usage_reason = null;
             _timestamp = DateTime.MinValue;
             _cancelled = false;
+        }
+
+        /// <summary>
+        /// The server refused the PIN: it is asked again, and that prompt says so.
+        /// </summary>
+        public void refusePin()
+        {
+            resetPin();
+            _refused = true;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool isRefused()
+        {
+            return _refused;
         }
 
         public void cancelPin()
@@ -270,6 +286,9 @@ namespace RTCore
 
         // this._cancelled = true si el usuario canceló el diálogo de petición del PIN
         bool _cancelled;
+
+        // The last PIN given was refused by the server.
+        bool _refused;
 
         bool _modificable_pin;
 

@@ -289,7 +289,7 @@ namespace RTCore
                 System.Threading.Monitor.Exit(dbLock);
                 try
                 {
-                    pinInfo.waitForPin(true);
+                    pinInfo.waitForPin(!pinInfo.isRefused());
                 }
                 finally
                 {
@@ -328,7 +328,7 @@ namespace RTCore
             CKR result = (CKR)Convert.ToUInt64(RTProcessHandler.getXmlValue(reply, "function_result"));
             if (result == CKR.CKR_PIN_INCORRECT && pinInfo != null)
             {
-                pinInfo.resetPin();
+                pinInfo.refusePin();
             }
             return result;
         }

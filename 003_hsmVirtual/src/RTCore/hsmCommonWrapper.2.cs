@@ -143,7 +143,7 @@ namespace RTCore
                     if (certificate._needPin || certificate._usage_reason)
                     {
                         pinInfo = getPinInfo(certificate);
-                        pinInfo.waitForPin(true);
+                        pinInfo.waitForPin(!pinInfo.isRefused());
                         if (pinInfo.isUserCancelled())
                         {
                             pinInfo.resetPin();
@@ -159,7 +159,7 @@ namespace RTCore
                 // A PIN the server refuses is asked for again on the next call.
                 if (pinInfo != null && RTProcessHandler.getXmlValue(answer, "_response") == "false")
                 {
-                    pinInfo.resetPin();
+                    pinInfo.refusePin();
                 }
                 return answer;
             }
