@@ -20,10 +20,13 @@ namespace AgentServer
 
     class HashState { public Cert Cert; public HashAlgorithmName Algorithm; public readonly MemoryStream Data = new MemoryStream(); }
 
+    class UserKey { public Cert Cert; public ulong Spec; }
+
     public partial class Service
     {
         // CryptoAPI error codes (winerror.h) and PKCS#11 return values.
-        const uint NTE_BAD_UID = 0x80090001, NTE_BAD_HASH = 0x80090002, NTE_BAD_ALGID = 0x80090008, NTE_BAD_KEYSET = 0x80090016, NTE_NOT_SUPPORTED = 0x80090029, SCARD_W_WRONG_CHV = 0x8010006B;
+        const uint NTE_BAD_UID = 0x80090001, NTE_BAD_HASH = 0x80090002, NTE_BAD_KEY = 0x80090003, NTE_BAD_DATA = 0x80090005, NTE_BAD_ALGID = 0x80090008, NTE_BAD_TYPE = 0x8009000A,
+            NTE_NO_KEY = 0x8009000D, NTE_BAD_KEYSET = 0x80090016, NTE_NOT_SUPPORTED = 0x80090029, SCARD_W_WRONG_CHV = 0x8010006B;
         const ulong CKR_OK = 0, CKR_ARGUMENTS_BAD = 7, CKR_DATA_INVALID = 0x20, CKR_FUNCTION_NOT_SUPPORTED = 0x54, CKR_KEY_HANDLE_INVALID = 0x60, CKR_PIN_INCORRECT = 0xA0, CKR_SESSION_HANDLE_INVALID = 0xB3;
         static readonly Dictionary<ulong, HashAlgorithmName> AlgIds = new Dictionary<ulong, HashAlgorithmName>
             { [0x8003] = HashAlgorithmName.MD5, [0x8004] = HashAlgorithmName.SHA1, [0x800c] = HashAlgorithmName.SHA256, [0x800d] = HashAlgorithmName.SHA384, [0x800e] = HashAlgorithmName.SHA512 };
@@ -86,8 +89,11 @@ namespace AgentServer
             else
             {
                 int function = int.Parse(Get("_functionCall"));
-                session.Handles.TryGetValue(Handle(function == 2 ? "_phProv" : "_hHash"), out object target);
+                // The handle the call works on: the context's, the key's or the hash's.
+                ulong handle = Handle(new[] { 2, 14, 18 }.Contains(function) ? "_phProv" : new[] { 3, 6, 8 }.Contains(function) ? "_hKey" : "_hHash");
+                session.Handles.TryGetValue(handle, out object target);
                 var hash = target as HashState;
+                var key = target as UserKey;
                 switch (function)
                 {
                     case 1: // CryptAcquireContext
@@ -115,6 +121,57 @@ namespace AgentServer
                             Set("_pbSignature64", Convert.ToBase64String(signature));
                             Set("_dwSigLen", signature.Length);
                         }
+                        break;
+                    case 14: // CryptGetUserKey: AT_KEYEXCHANGE (1) or AT_SIGNATURE (2) of the context's certificate
+                        if (!(target is Cert keyOwner)) error = NTE_BAD_UID;
+                        else if (Handle("_dwKeySpec") != 1 && Handle("_dwKeySpec") != 2) error = NTE_NO_KEY;
+                        else Set("_hUserKey", NewHandle(session, new UserKey { Cert = keyOwner, Spec = Handle("_dwKeySpec") }));
+                        break;
+                    case 8: // CryptExportKey: PUBLICKEYBLOB (BLOBHEADER, RSAPUBKEY, little-endian modulus)
+                        if (key == null) error = NTE_BAD_KEY;
+                        else if (Handle("_dwBlobType") != 6) error = NTE_BAD_TYPE;
+                        else
+                        {
+                            var publicKey = new RSACryptoServiceProvider();
+                            publicKey.ImportParameters(key.Cert.X509.GetRSAPublicKey().ExportParameters(false));
+                            byte[] blob = publicKey.ExportCspBlob(false);
+                            BitConverter.GetBytes(key.Spec == 2 ? 0x2400 : 0xA400).CopyTo(blob, 4); // CALG_RSA_SIGN / CALG_RSA_KEYX
+                            Set("_pbData64", Convert.ToBase64String(blob));
+                            Set("_dwDataLen", blob.Length);
+                        }
+                        break;
+                    case 3: // CryptDecrypt: PKCS#1 v1.5 ciphertext in CryptoAPI's little-endian byte order
+                        if (key == null) error = NTE_BAD_KEY;
+                        else if (key.Cert.Has("pin") && Get("_pin") != key.Cert.Pin) error = SCARD_W_WRONG_CHV;
+                        else
+                        {
+                            byte[] cipher = Convert.FromBase64String(Get("_pbData64") ?? "");
+                            Array.Reverse(cipher);
+                            try
+                            {
+                                byte[] plain = key.Cert.X509.GetRSAPrivateKey().Decrypt(cipher, RSAEncryptionPadding.Pkcs1);
+                                Set("_pbData64", Convert.ToBase64String(plain));
+                                Set("_dwDataLen", plain.Length);
+                            }
+                            catch (CryptographicException) { error = NTE_BAD_DATA; }
+                        }
+                        break;
+                    case 11: // CryptGetHashParam: HP_HASHVAL (2) or HP_HASHSIZE (4)
+                        if (hash == null) error = NTE_BAD_HASH;
+                        else if (Handle("_dwParam") != 2 && Handle("_dwParam") != 4) error = NTE_BAD_TYPE;
+                        else
+                        {
+                            byte[] value = HashAlgorithm.Create(hash.Algorithm.Name).ComputeHash(hash.Data.ToArray());
+                            if (Handle("_dwParam") == 4) value = BitConverter.GetBytes(value.Length);
+                            Set("_pbData64", Convert.ToBase64String(value));
+                            Set("_dwDataLen", value.Length);
+                        }
+                        break;
+                    case 5: // CryptDestroyHash
+                    case 6: // CryptDestroyKey
+                    case 18: // CryptReleaseContext
+                        if (function == 5 ? hash == null : function == 6 ? key == null : !(target is Cert)) error = function == 5 ? NTE_BAD_HASH : function == 6 ? NTE_BAD_KEY : NTE_BAD_UID;
+                        else session.Handles.Remove(handle);
                         break;
                     default:
                         error = NTE_NOT_SUPPORTED;

@@ -108,6 +108,14 @@ namespace Tests.Service
                 byte[] signature = Convert.FromBase64String(signed["_pbSignature64"].InnerText);
                 Array.Reverse(signature);
                 Assert.True(certificate.GetRSAPublicKey().VerifyData(data, signature, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1));
+
+                // Decryption with the exchange key: PKCS#1 v1.5 ciphertext in CryptoAPI's little-endian order.
+                string key = csp.Function(14, session, container, "<_phProv>" + prov + "</_phProv><_dwKeySpec>1</_dwKeySpec>")["_hUserKey"].InnerText;
+                byte[] secret = Encoding.UTF8.GetBytes("session key");
+                byte[] cipher = certificate.GetRSAPublicKey().Encrypt(secret, RSAEncryptionPadding.Pkcs1);
+                Array.Reverse(cipher);
+                XmlElement decrypted = csp.Function(3, session, container, "<_hKey>" + key + "</_hKey><_pbData64>" + Convert.ToBase64String(cipher) + "</_pbData64>");
+                Assert.Equal(secret, Convert.FromBase64String(decrypted["_pbData64"].InnerText));
             }
         }
 
