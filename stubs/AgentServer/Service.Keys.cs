@@ -168,9 +168,15 @@ namespace AgentServer
                         }
                         break;
                     case 5: // CryptDestroyHash
+                        if (hash == null) error = NTE_BAD_HASH;
+                        else session.Handles.Remove(handle);
+                        break;
                     case 6: // CryptDestroyKey
+                        if (key == null) error = NTE_BAD_KEY;
+                        else session.Handles.Remove(handle);
+                        break;
                     case 18: // CryptReleaseContext
-                        if (function == 5 ? hash == null : function == 6 ? key == null : !(target is Cert)) error = function == 5 ? NTE_BAD_HASH : function == 6 ? NTE_BAD_KEY : NTE_BAD_UID;
+                        if (!(target is Cert)) error = NTE_BAD_UID;
                         else session.Handles.Remove(handle);
                         break;
                     default:
