@@ -53,9 +53,9 @@ namespace ActionMessagePKCS11
                     if (param.param_name.ToLower() == paramName.ToLower())
                     {
                         bfound = true;
-                        // Compares the still-encoded base64 text with the marker, so a
-                        // base64-encoded "(null)" written by Set does not match here.
-                        if (param.param_value_b64 != NULL_PARAM)
+                        // Compares the still-encoded base64 text with the marker, both raw and
+                        // base64-encoded as written by Set.
+                        if (param.param_value_b64 != NULL_PARAM && param.param_value_b64 != Convert.ToBase64String(encoding.GetBytes(NULL_PARAM)))
                         {
                             data = Convert.FromBase64String(param.param_value_b64);
                             // The type name gets the RT_ prefix and is matched ignoring case, so
