@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -43,6 +44,13 @@ namespace Tests.Service
                 Assert.Equal("1", SignInIE(11, false));
 
                 Assert.Equal(Ok(true), s.Tcp(1, Page(11, Allowed + "?sent")));
+                // A page's form data (a password, say) stays out of the service's log.
+                string form = "password=" + Guid.NewGuid();
+                Assert.Equal(Ok(true), s.Tcp(1, Page(11, Allowed + "?sent").Replace("q=1", form)));
+                using (var log = new StreamReader(new FileStream(Path.Combine(Path.GetTempPath(), "RTService.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                {
+                    Assert.DoesNotContain(form, log.ReadToEnd());
+                }
                 Assert.Equal(Ok(false), s.Tcp(1, Page(11, Blocked)));
                 Assert.Equal(Ok(true), s.Tcp(1, "<UnregisterBHO><pid>11</pid></UnregisterBHO>"));
             }

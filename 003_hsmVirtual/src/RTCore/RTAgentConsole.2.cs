@@ -73,7 +73,7 @@ namespace RTCore
         /// </summary>
         public static string processMessage(string message, string processName)
         {
-            Module1.writeLog("ChromeMonitorHandle::processMessage START: " + message, LogType.Info);
+            Module1.writeLog("ChromeMonitorHandle::processMessage START", LogType.Info);
             if (!isSetCurrentUrl(message))
             {
                 return new OkResponse(false, "unknown message").toXml();
@@ -119,7 +119,7 @@ namespace RTCore
         /// </summary>
         public static bool processMessage(string message)
         {
-            Module1.writeLog("FirefoxMonitorHandle::processMessage START: " + message, LogType.Info);
+            Module1.writeLog("FirefoxMonitorHandle::processMessage START", LogType.Info);
             if (!RTProcessHandler.containsXmlTag(message, "SetCurrentUrl"))
             {
                 return false;

@@ -113,7 +113,7 @@ namespace RTCore
 
             String response = null;
 
-            Module1.writeLog("IEMonitorHandle::processMessage START: " + message, LogType.Info);
+            Module1.writeLog("IEMonitorHandle::processMessage START", LogType.Info);
 
             try
             {
@@ -167,7 +167,7 @@ namespace RTCore
                         handle = (IEMonitorHandle)IEMonitorHandles[monitorMessage.getPid()];
                     }
                     Module1.writeLog("IEMonitorHandle::setCurrentUrl: " + monitorMessage.getCurrentUrl() + " pid: " + monitorMessage.getPid(), LogType.Info);
-                    Module1.writeLog("IEMonitorHandle::postData: " + monitorMessage.getCurrentPostData(), LogType.Info);
+                    Module1.writeLog("IEMonitorHandle::postData length: " + (monitorMessage.getCurrentPostData() ?? string.Empty).Length, LogType.Info);
 
                
 
