@@ -266,6 +266,7 @@ namespace RTCore
                         // torn down before its 136 bytes are returned.
                         Module1.releaseConfigurationManager(ptr);
                         Module1.delete((void*)ptr, 136ul);
+                        ptr = null;
                     }
                 }
 
