@@ -171,7 +171,7 @@ internal partial class Module1 {
 		{
 			byte[] ivBytes = System.Text.Encoding.ASCII.GetBytes(INInitialVector);
 			byte[] saltBytes = System.Text.Encoding.ASCII.GetBytes(INSaltValue);
-			passwordDeriveBytes = new System.Security.Cryptography.PasswordDeriveBytes(INPassword, saltBytes, INHashAlgorithm, 2);
+			passwordDeriveBytes = new System.Security.Cryptography.PasswordDeriveBytes(INPassword, saltBytes, INHashAlgorithm, INPasswordIterations);
 			byte[] keyBytes = passwordDeriveBytes.GetBytes(checked(INKeySize / 8));
 			aes = new System.Security.Cryptography.AesCryptoServiceProvider()
 			{
