@@ -261,18 +261,18 @@ namespace DalneTo.Concrete.Utils
                         LogManager.Debug("By default, installed");
                         // get status
                         string keyPath = string.Format("{0}\\Software\\Microsoft\\Windows\\CurrentVersion\\Ext\\Settings\\{1}", sid, bhoClassId);
-                        if (RegistryHelper.PathExists(Registry.CurrentUser, keyPath))
+                        if (RegistryHelper.PathExists(Registry.Users, keyPath))
                         {
                             LogManager.Debug("Ext - Settings found");
                             // Get status value
                             bool newInstallPromptCount = false;
                             bool flags = false;
                             int flagsValue = -1;
-                            if (RegistryHelper.Read(Registry.CurrentUser, keyPath, "NewInstallPromptCount") != null)
+                            if (RegistryHelper.Read(Registry.Users, keyPath, "NewInstallPromptCount") != null)
                             {
                                 newInstallPromptCount = true;
                             }
-                            object flagsResult = RegistryHelper.Read(Registry.CurrentUser, keyPath, "Flags");
+                            object flagsResult = RegistryHelper.Read(Registry.Users, keyPath, "Flags");
                             if (flagsResult != null)
                             {
                                 flags = true;
@@ -405,16 +405,15 @@ namespace DalneTo.Concrete.Utils
                         LogManager.Error(filePath + "not found");
                         continue;
                     }
-                    // Each node is taken as the first child of its property; if a node is absent,
-                    // Property returns null and the resulting exception ends the method with
-                    // NotFound.
-                    extensions = (JObject)o.Property("extensions").FirstOrDefault();
+                    // Each node is read by name; if a node is absent it is null and the next file
+                    // is tried.
+                    extensions = (JObject)o["extensions"];
                     if (extensions == null)
                     {
                         LogManager.Error("extensions node not found");
                         continue;
                     }
-                    settings = (JObject)extensions.Property("settings").FirstOrDefault();
+                    settings = (JObject)extensions["settings"];
                     if (settings == null)
                     {
                         LogManager.Error("settings node not found");
