@@ -66,6 +66,11 @@ namespace Tests.Service
                 Assert.Equal("1", length[0]);
                 Assert.Equal(new byte[] { 0, 8, 0, 0 }, Output(length[1]));
                 Assert.Equal("RSA\0", Encoding.Unicode.GetString(Output(Call("NCryptGetProperty", Model(("Key", Alice.Thumbprint), ("PszProperty", "Algorithm Group"))).Split('|')[1])));
+
+                // Within the 60 s the server's answer is kept, the same hash signed with a wrong PIN gets none.
+                tray.Pins.Add("1111");
+                tray.Pins.Add(null);
+                Assert.Equal("3|", Call("NCryptSignHash", SignModel(hash, true)));
                 Assert.False(s.Service.HasExited);
             }
         }

@@ -751,6 +751,7 @@ namespace RTService.Controllers.Api
             string signingHashInstruction = "";
             string padding = "";
             string algId = "";
+            string caller = "";
 
             using (var sha1 = new SHA1CryptoServiceProvider())
             {
@@ -760,18 +761,21 @@ namespace RTService.Controllers.Api
                         signingHashInstruction = signHashModel.BytesToSignInBase64;
                         padding = signHashModel.RSASignaturePaddingResult.ToString();
                         algId = signHashModel.AlgId;
+                        caller = signHashModel.Pin + signHashModel.Token;
                         break;
                     case NCryptDecryptModel decryptModel:
                         signingHashInstruction = decryptModel.BytesToDecryptBase64;
                         padding = decryptModel.IsOAEPPadding.ToString();
                         algId = decryptModel.AlgId;
+                        caller = decryptModel.Pin + decryptModel.Token;
                         break;
                 }
 
                 byte[] combined = Encoding.UTF8.GetBytes(nCryptBaseModel.ContainerName)
                                     .Concat(Convert.FromBase64String(signingHashInstruction))
                                     .Concat(Encoding.UTF8.GetBytes(padding))
-                                    .Concat(Encoding.UTF8.GetBytes(algId)).ToArray();
+                                    .Concat(Encoding.UTF8.GetBytes(algId))
+                                    .Concat(Encoding.UTF8.GetBytes(caller ?? string.Empty)).ToArray();
 
                 var hashHex = string.Concat(sha1.ComputeHash(combined).Select(b => b.ToString()));
                 LoggerWrapper.LogMessage("Generated Hash " + hashHex, hsmVirtual.utils.LogTypeManaged.Info);
