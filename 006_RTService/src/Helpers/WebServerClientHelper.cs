@@ -52,7 +52,7 @@ namespace RTService.Helpers
             b.MaxBufferSize = Int32.MaxValue;
             b.MaxReceivedMessageSize = Int32.MaxValue;
 
-            EndpointAddress remoteAddress = new EndpointAddress(appServer + "/stream");
+            EndpointAddress remoteAddress = new EndpointAddress(appServer.ToString().TrimEnd('/') + "/stream");
             // This callback is process-wide. It accepts a certificate only when there are no SSL
             // policy errors.
             ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(ValidateCertificateHandler);
