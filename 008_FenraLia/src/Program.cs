@@ -17,7 +17,7 @@ namespace FenraLia
         DefaultDomainAllowed = 0x1,
         PersonalAreaAllowed = 0x2,
         RememberPasswordAllowed = 0x4,
-        InvalidHAState = 0x5
+        InvalidHAState = 0x8
     }
     /// <summary>
     ///     Enumeration of the different local users login
