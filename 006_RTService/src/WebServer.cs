@@ -105,7 +105,7 @@ namespace RTService
             HttpListenerContext context = (HttpListenerContext) client;
 
             //get a stream to read request
-            string asd = new StreamReader(context.Request.InputStream).ReadToEnd();
+            string request = new StreamReader(context.Request.InputStream).ReadToEnd();
 
             Stream socketStream = context.Response.OutputStream;
 
@@ -118,9 +118,9 @@ namespace RTService
             try
             {
                 // The agent field must parse as an integer or the request fails.
-                int agent = int.Parse(asd.Split('|')[0]);
-                id = int.Parse(asd.Split('|')[1]);
-                strIO = asd.Split(new[] { '|' }, 3)[2];
+                int agent = int.Parse(request.Split('|')[0]);
+                id = int.Parse(request.Split('|')[1]);
+                strIO = request.Split(new[] { '|' }, 3)[2];
 
                 switch (id)
                 {
