@@ -30,7 +30,7 @@ internal partial class Module1 {
                 logChecked = true;
                 bool active;
                 // A result of 0 or 1 turns logging on. Any other value keeps the existing setting.
-                if ((uint)fhj("LOGLEVEL") > 1u) {
+                if ((uint)ReadRegistryInt("LOGLEVEL") > 1u) {
                     active = logActive;
                 } else {
                     active = true;
@@ -121,12 +121,12 @@ internal partial class Module1 {
 
 	internal static void Log(string message, hsmVirtual.utils.LogType type)
 	{
-		ibi(message, 1, type, usingLineBreak: true);
+		WriteLogMessage(message, 1, type, usingLineBreak: true);
 	}
 
 	internal static void LogWithoutLineBreak(string message, hsmVirtual.utils.LogType type)
 	{
-		ibi(message, 1, type, usingLineBreak: false);
+		WriteLogMessage(message, 1, type, usingLineBreak: false);
 	}
 
 	internal static void InitLogLevel()
@@ -134,7 +134,7 @@ internal partial class Module1 {
 		int value = default;
 		if (TelveDex.Helpers.RegistryHelper.ReadInt("logLevel", out value))
 		{
-			esr = (hsmVirtual.utils.LogFilter)value;
+			logFilter = (hsmVirtual.utils.LogFilter)value;
 		}
 		else
 		{
@@ -144,17 +144,17 @@ internal partial class Module1 {
 
 	internal static double CalculateSimilarity(string source, string target)
 	{
-		ibi("CalculateSimilarity: source -> " + source + ", target -> " + target + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		WriteLogMessage("CalculateSimilarity: source -> " + source + ", target -> " + target + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
 		if (!string.IsNullOrEmpty(source) && !string.IsNullOrEmpty(target))
 		{
 			if (source.Equals(target))
 			{
 				return 1.0;
 			}
-			int distance = ibw(source, target);
+			int distance = LevenshteinDistance(source, target);
 			int maxLength = ((source.Length <= target.Length) ? target.Length : source.Length);
 			double similarity = 1.0 - (double)distance / (double)maxLength;
-			ibi("CalculateSimilarity: result -> " + similarity + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+			WriteLogMessage("CalculateSimilarity: result -> " + similarity + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
 			return similarity;
 		}
 		return 0.0;
@@ -174,8 +174,8 @@ internal partial class Module1 {
 		Regex regex = new Regex("[0-9]", RegexOptions.IgnoreCase);
 		string stripped1 = regex.Replace(s1, "");
 		string stripped2 = regex.Replace(s2, "");
-		ibi("CompareStrings: s1 -> " + s1 + ", updated s1 -> " + stripped1 + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
-		ibi("CompareStrings: s2 -> " + s2 + ", updated s2 -> " + stripped2 + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		WriteLogMessage("CompareStrings: s1 -> " + s1 + ", updated s1 -> " + stripped1 + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		WriteLogMessage("CompareStrings: s2 -> " + s2 + ", updated s2 -> " + stripped2 + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
 		return stripped1 == stripped2;
 	}
 
@@ -184,7 +184,7 @@ internal partial class Module1 {
 	{
 		if (!string.IsNullOrEmpty(url) && authenticatedHosts != null)
 		{
-			ibi("IsAuthenticatedHost: url -> " + url + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+			WriteLogMessage("IsAuthenticatedHost: url -> " + url + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
 			Uri uri = new Uri(url);
 			bool applyTolerance = false;
 			while (true)
@@ -193,7 +193,7 @@ internal partial class Module1 {
 				{
 					if (CompareStrings(uri.Host, authenticatedHost, applyTolerance))
 					{
-						ibi("IsAuthenticatedHost: url -> " + url + ", authenticated host -> " + authenticatedHost + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+						WriteLogMessage("IsAuthenticatedHost: url -> " + url + ", authenticated host -> " + authenticatedHost + "\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
 						return true;
 					}
 				}
@@ -203,7 +203,7 @@ internal partial class Module1 {
 				}
 				applyTolerance = true;
 			}
-			ibi("IsAuthenticatedHost: url -> " + url + ", NOT AUNTHENTICATED\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+			WriteLogMessage("IsAuthenticatedHost: url -> " + url + ", NOT AUNTHENTICATED\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
 			return false;
 		}
 		return false;
@@ -229,17 +229,17 @@ internal partial class Module1 {
 
 	internal static void AcceptAllCerts()
 	{
-		ibi("entering AcceptAllCerts\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
-		ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(ici));
+		WriteLogMessage("entering AcceptAllCerts\n", 1, hsmVirtual.utils.LogType.logTypeDebug, usingLineBreak: true);
+		ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new RemoteCertificateValidationCallback(AcceptAnyCertificate));
 		ServicePointManager.Expect100Continue = true;
 	}
 
 	// RT1 and RT2 online (RTOnlineUtil, clientManager): a server is tried until a call to it fails.
-	internal static bool esq = true;
+	internal static bool rt1Online = true;
 
-	internal static bool eso = true;
+	internal static bool rt2Online = true;
 
-	internal static hsmVirtual.utils.LogFilter esr = hsmVirtual.utils.LogFilter.DEBUG;
+	internal static hsmVirtual.utils.LogFilter logFilter = hsmVirtual.utils.LogFilter.DEBUG;
 
 	private static bool logChecked;
 
@@ -253,19 +253,19 @@ internal partial class Module1 {
 	/// <summary>
 	/// An integer setting of the agent's registry key, or -1 when it is missing.
 	/// </summary>
-	internal static int fhj(string name)
+	internal static int ReadRegistryInt(string name)
 	{
 		int value;
 		return TelveDex.Helpers.RegistryHelper.ReadInt(name, out value) ? value : -1;
 	}
 
 	/// <summary>
-	/// The one log sink of this library: TorriVo's LogManager, by kind, down to esr.
+	/// The one log sink of this library: TorriVo's LogManager, by kind, down to logFilter.
 	/// </summary>
-	internal static void ibi(string message, int level, hsmVirtual.utils.LogType type, bool usingLineBreak)
+	internal static void WriteLogMessage(string message, int level, hsmVirtual.utils.LogType type, bool usingLineBreak)
 	{
 		int verbosity = type == hsmVirtual.utils.LogType.ERROR ? 0 : (type == hsmVirtual.utils.LogType.DEBUG ? 2 : 1);
-		if (verbosity > (int)esr)
+		if (verbosity > (int)logFilter)
 		{
 			return;
 		}
@@ -284,35 +284,35 @@ internal partial class Module1 {
 		}
 	}
 
-	internal static void ibi(string message, int level)
+	internal static void WriteLogMessage(string message, int level)
 	{
-		ibi(message, level, hsmVirtual.utils.LogType.DEBUG, usingLineBreak: true);
+		WriteLogMessage(message, level, hsmVirtual.utils.LogType.DEBUG, usingLineBreak: true);
 	}
 
-	internal static void ibi(string message, hsmVirtual.utils.LogType type)
+	internal static void WriteLogMessage(string message, hsmVirtual.utils.LogType type)
 	{
-		ibi(message, 1, type, usingLineBreak: true);
+		WriteLogMessage(message, 1, type, usingLineBreak: true);
 	}
 
 	internal static void writeLog(string message)
 	{
-		ibi(message, 1, hsmVirtual.utils.LogType.INFO, usingLineBreak: true);
+		WriteLogMessage(message, 1, hsmVirtual.utils.LogType.INFO, usingLineBreak: true);
 	}
 
 	internal static void writeLog(string message, hsmVirtual.utils.LogType type)
 	{
-		ibi(message, 1, type, usingLineBreak: true);
+		WriteLogMessage(message, 1, type, usingLineBreak: true);
 	}
 
 	internal static void log(string message, hsmVirtual.utils.LogType type)
 	{
-		ibi(message, 1, type, usingLineBreak: true);
+		WriteLogMessage(message, 1, type, usingLineBreak: true);
 	}
 
 	/// <summary>
 	/// Levenshtein distance: the fewest single-character edits that turn source into target.
 	/// </summary>
-	internal static int ibw(string source, string target)
+	internal static int LevenshteinDistance(string source, string target)
 	{
 		int[] previous = new int[target.Length + 1];
 		int[] current = new int[target.Length + 1];
@@ -338,7 +338,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// The callback AcceptAllCerts adds: it accepts every server certificate (nothing calls it).
 	/// </summary>
-	internal static bool ici(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors)
+	internal static bool AcceptAnyCertificate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors)
 	{
 		return true;
 	}

@@ -25,7 +25,7 @@ namespace ActionMessagePKCS11
         /// </summary>
         public void FromXML(string xml)
         {
-            Module1.ibi("FromXML", 0);
+            Module1.WriteLogMessage("FromXML", 0);
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -41,7 +41,7 @@ namespace ActionMessagePKCS11
                     PKCS11Param param = new PKCS11Param();
                     var param_name = param_element.GetElementsByTagName(@"param_name")[0].InnerText;
                     param.param_name = param_name;
-                    Module1.ibi("Param name: " + param_name, 0);
+                    Module1.WriteLogMessage("Param name: " + param_name, 0);
                     param.param_type = param_element.GetElementsByTagName(@"param_type")[0].InnerText;
                     param.param_value_b64 = param_element.GetElementsByTagName(@"param_value")[0].InnerText;
                     // A param without param_len keeps its default length of zero instead of
@@ -57,13 +57,13 @@ namespace ActionMessagePKCS11
                         }
                         catch (Exception ex)
                         {
-                            Module1.ibi("Unexpected exception: can't load the param_len ", 0);
-                            Module1.ibi(ex.Message, 0);
+                            Module1.WriteLogMessage("Unexpected exception: can't load the param_len ", 0);
+                            Module1.WriteLogMessage(ex.Message, 0);
                         }
                     }
                     else
                     {
-                        Module1.ibi("Function param len unknown", 0);
+                        Module1.WriteLogMessage("Function param len unknown", 0);
                     }
 
                     // Parameters are appended, so calling FromXML twice on one instance duplicates
@@ -73,8 +73,8 @@ namespace ActionMessagePKCS11
             }
             catch (Exception ex)
             {
-                Module1.ibi("Error in ActionMessagePKCS11", LogType.LOG_TYPE_ERROR);
-                Module1.ibi(ex.Message, LogType.LOG_TYPE_ERROR);
+                Module1.WriteLogMessage("Error in ActionMessagePKCS11", LogType.LOG_TYPE_ERROR);
+                Module1.WriteLogMessage(ex.Message, LogType.LOG_TYPE_ERROR);
             }
 
             System.GC.KeepAlive(this);

@@ -261,15 +261,15 @@ namespace ActionMessagePKCS11
                 // returns null.
                 if (!bfound)
                 {
-                    Module1.ibi("WARNING - The parameter has not been found", LogType.LOG_TYPE_ERROR);
-                    Module1.ibi(paramName, LogType.LOG_TYPE_ERROR);
+                    Module1.WriteLogMessage("WARNING - The parameter has not been found", LogType.LOG_TYPE_ERROR);
+                    Module1.WriteLogMessage(paramName, LogType.LOG_TYPE_ERROR);
                 }
             }
             catch (Exception ex)
             {
                 exception = ex;
-                Module1.ibi("Error in ActionMessagePKCS11", LogType.LOG_TYPE_ERROR);
-                Module1.ibi(exception.Message, LogType.LOG_TYPE_ERROR);
+                Module1.WriteLogMessage("Error in ActionMessagePKCS11", LogType.LOG_TYPE_ERROR);
+                Module1.WriteLogMessage(exception.Message, LogType.LOG_TYPE_ERROR);
             }
 
             GC.KeepAlive(this);
@@ -488,8 +488,8 @@ namespace ActionMessagePKCS11
             catch (Exception ex)
             {
                 exception = ex;
-                Module1.ibi("PKCS11 - Error parsing output data: " + paramName, LogType.LOG_TYPE_ERROR);
-                Module1.ibi(exception.Message, LogType.LOG_TYPE_ERROR);
+                Module1.WriteLogMessage("PKCS11 - Error parsing output data: " + paramName, LogType.LOG_TYPE_ERROR);
+                Module1.WriteLogMessage(exception.Message, LogType.LOG_TYPE_ERROR);
             }
 
             GC.KeepAlive(this);

@@ -97,11 +97,11 @@ namespace hsmVirtual
         public static string _agentType;
 
         /// <summary>
-        /// Entry point that releases the native session and configuration blocks; see isy.
+        /// Entry point that releases the native session and configuration blocks; see releaseNativeBlocks.
         /// </summary>
-        private void isx()
+        private void destroy()
         {
-            isy();
+            releaseNativeBlocks();
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace hsmVirtual
         /// straight after it is freed, so a second call, whether from Dispose(true) or a later
         /// Dispose, finds nothing to free and does nothing.
         /// </summary>
-        private unsafe void isy()
+        private unsafe void releaseNativeBlocks()
         {
             configurationManager* ptr;
             comObjects.ActionMessageSessionInfo* ptr2;
@@ -318,7 +318,7 @@ namespace hsmVirtual
         public void asyncConnectivityCheck(int rt_server)
         {
             Module1.writeLog("DRG -  asynConnectivity START: " + rt_server + " ", LogType.LOG_INFO);
-            if (rt_server == RT_SERVER_PRIMARY && !Module1.esq || rt_server == RT_SERVER_SECUNDARY && !Module1.eso)
+            if (rt_server == RT_SERVER_PRIMARY && !Module1.rt1Online || rt_server == RT_SERVER_SECUNDARY && !Module1.rt2Online)
             {
                 // The server number is passed as the thread's start argument. The thread is not
                 // tracked or joined here.
@@ -426,11 +426,11 @@ namespace hsmVirtual
         {
             if (server == RT_SERVER_PRIMARY)
             {
-                Module1.esq = false;
+                Module1.rt1Online = false;
             }
             else
             {
-                Module1.eso = false;
+                Module1.rt2Online = false;
             }
             Module1.writeLog("Switch server " + server + " to offline ", LogType.LOG_INFO);
             RegistryHelper.WriteRegistryRT($"rt{server}online", 0);
@@ -445,11 +445,11 @@ namespace hsmVirtual
         {
             if (server == RT_SERVER_PRIMARY)
             {
-                Module1.esq = true;
+                Module1.rt1Online = true;
             }
             else
             {
-                Module1.eso = true;
+                Module1.rt2Online = true;
             }
             Module1.writeLog("Switch server " + server + " to online ", LogType.LOG_INFO);
             RegistryHelper.WriteRegistryRT($"rt{server}online", 1);
@@ -530,10 +530,10 @@ namespace hsmVirtual
         {
             if (disposing)
             {
-                isy();
+                releaseNativeBlocks();
                 return;
             }
-            isy();
+            releaseNativeBlocks();
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace hsmVirtual.utils
         public static void LogMessage(string message, LogTypeManaged type)
         {
             // The integer 1 and the flag true are passed to the logger for every message.
-            Module1.ibi(message, 1, (LogType)type, true);
+            Module1.WriteLogMessage(message, 1, (LogType)type, true);
         }
     }
 }

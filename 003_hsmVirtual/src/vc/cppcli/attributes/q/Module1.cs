@@ -77,15 +77,15 @@ internal partial class Module1 {
 			{
 				initException = paramException;
 				errorMessage = string.Concat(string.Concat("exception in Decrypt - init params - : ", initException.Message), "\n");
-				Module1.ibi(errorMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+				Module1.WriteLogMessage(errorMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
 				errorStack = string.Concat(string.Concat("                                       ", initException.StackTrace), "\n");
-				Module1.ibi(errorStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+				Module1.WriteLogMessage(errorStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 				if (initException.InnerException != null)
 				{
 					innerMessage = string.Concat(string.Concat("   inner error : ", initException.InnerException.Message), "\n");
-					Module1.ibi(innerMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+					Module1.WriteLogMessage(innerMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
 					innerStack = string.Concat(string.Concat("                 ", initException.InnerException.StackTrace), "\n");
-					Module1.ibi(innerStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+					Module1.WriteLogMessage(innerStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 				}
 				return string.Empty;
 			}
@@ -116,7 +116,7 @@ internal partial class Module1 {
 				int bytesRead = cryptoStream.Read(plainBytes, 0, checked((int)plainBytes.Length));
 				decrypted = utf8Encoding.GetString(plainBytes, 0, bytesRead);
 				debugMessage = string.Concat("Decrypted ok", "\n");
-				Module1.ibi(debugMessage, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+				Module1.WriteLogMessage(debugMessage, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 				result = decrypted;
 			}
 			else
@@ -127,13 +127,13 @@ internal partial class Module1 {
 		catch (Exception decryptException)
 		{
 			exception = decryptException;
-			Module1.ibi(string.Concat(string.Concat("exception in Decrypt : ", exception.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
-			Module1.ibi(string.Concat(string.Concat("                       ", exception.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
-			Module1.ibi(string.Concat(string.Concat("exception in Decrypt : message to Decrypt --> ", INPlainText), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+			Module1.WriteLogMessage(string.Concat(string.Concat("exception in Decrypt : ", exception.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+			Module1.WriteLogMessage(string.Concat(string.Concat("                       ", exception.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+			Module1.WriteLogMessage(string.Concat(string.Concat("exception in Decrypt : message to Decrypt --> ", INPlainText), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
 			if (exception.InnerException != null)
 			{
-				Module1.ibi(string.Concat(string.Concat("   inner error : ", exception.InnerException.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
-				Module1.ibi(string.Concat(string.Concat("                 ", exception.InnerException.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+				Module1.WriteLogMessage(string.Concat(string.Concat("   inner error : ", exception.InnerException.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+				Module1.WriteLogMessage(string.Concat(string.Concat("                 ", exception.InnerException.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 			}
 			result = string.Empty;
 		}
@@ -198,8 +198,8 @@ internal partial class Module1 {
 		}
 		catch (Exception exception)
 		{
-			Module1.ibi(string.Concat("Unable to decrypt stream. ", exception.Message), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
-			Module1.ibi(exception.StackTrace, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+			Module1.WriteLogMessage(string.Concat("Unable to decrypt stream. ", exception.Message), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+			Module1.WriteLogMessage(exception.StackTrace, 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 			succeeded = false;
 		}
 		finally
@@ -287,15 +287,15 @@ internal partial class Module1 {
 			{
 				initException = paramException;
 				errorMessage = string.Concat(string.Concat("exception in Encrypt - init params - : ", initException.Message), "\n");
-				Module1.ibi(errorMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
+				Module1.WriteLogMessage(errorMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
 				errorStack = string.Concat(string.Concat("                                       ", initException.StackTrace), "\n");
-				Module1.ibi(errorStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
+				Module1.WriteLogMessage(errorStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
 				if (initException.InnerException != null)
 				{
 					innerMessage = string.Concat(string.Concat("   inner error : ", initException.InnerException.Message), "\n");
-					Module1.ibi(innerMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
+					Module1.WriteLogMessage(innerMessage, 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
 					innerStack = string.Concat(string.Concat("                 ", initException.InnerException.StackTrace), "\n");
-					Module1.ibi(innerStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
+					Module1.WriteLogMessage(innerStack, 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
 				}
 				return string.Empty;
 			}
@@ -335,12 +335,12 @@ internal partial class Module1 {
 		catch (Exception encryptException)
 		{
 			exception = encryptException;
-			Module1.ibi(string.Concat(string.Concat("exception in Encrypt : ", exception.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
-			Module1.ibi(string.Concat(string.Concat("                       ", exception.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
+			Module1.WriteLogMessage(string.Concat(string.Concat("exception in Encrypt : ", exception.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
+			Module1.WriteLogMessage(string.Concat(string.Concat("                       ", exception.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
 			if (exception.InnerException != null)
 			{
-				Module1.ibi(string.Concat(string.Concat("   inner error : ", exception.InnerException.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
-				Module1.ibi(string.Concat(string.Concat("                 ", exception.InnerException.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
+				Module1.WriteLogMessage(string.Concat(string.Concat("   inner error : ", exception.InnerException.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, false);
+				Module1.WriteLogMessage(string.Concat(string.Concat("                 ", exception.InnerException.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, false);
 			}
 			result = string.Empty;
 		}
@@ -375,7 +375,7 @@ internal partial class Module1 {
 		System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding();
 		try
 		{
-		   Module1.ibi(string.Concat("Starting ParsePostRawData: ", postDataB64), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+		   Module1.WriteLogMessage(string.Concat("Starting ParsePostRawData: ", postDataB64), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 		   string postData = utf8.GetString(System.Convert.FromBase64String(postDataB64));
 		   string[] pairs = postData.Split(new char[] { '&' });
 		   System.Collections.Generic.Dictionary<string, string[]> fields = new System.Collections.Generic.Dictionary<string, string[]>();
@@ -399,10 +399,10 @@ internal partial class Module1 {
 		{
 		    result = exception.Message;
 			result = System.Convert.ToBase64String(utf8.GetBytes(result));
-			Module1.ibi(string.Concat("Error parsing clavefirma url: ", postDataB64), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
-			Module1.ibi(exception.Message, 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+			Module1.WriteLogMessage(string.Concat("Error parsing clavefirma url: ", postDataB64), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+			Module1.WriteLogMessage(exception.Message, 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
 		}
-		Module1.ibi(string.Concat("Result ParsePostRawData: ", result), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+		Module1.WriteLogMessage(string.Concat("Result ParsePostRawData: ", result), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 
 		return result;
 	}
@@ -415,12 +415,12 @@ internal partial class Module1 {
 		try
 		{
 			sid = System.Security.Principal.WindowsIdentity.GetCurrent().User.Value;
-			Module1.ibi(string.Concat(string.Concat("Current Sid : ", sid), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+			Module1.WriteLogMessage(string.Concat(string.Concat("Current Sid : ", sid), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 		}
 		catch (Exception exception)
 		{
-			Module1.ibi(string.Concat(string.Concat("exception in GetSid : ", exception.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
-			Module1.ibi(string.Concat(string.Concat("                       ", exception.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
+			Module1.WriteLogMessage(string.Concat(string.Concat("exception in GetSid : ", exception.Message), "\n"), 1, hsmVirtual.utils.LogType.LOG_ERROR, true);
+			Module1.WriteLogMessage(string.Concat(string.Concat("                       ", exception.StackTrace), "\n"), 1, hsmVirtual.utils.LogType.LOG_DEBUG, true);
 			sid = "";
 		}
 		return sid;
