@@ -409,8 +409,8 @@ namespace RTService {
 		private static LoginStatus Login(string username, string password, bool remember) {
 			LoginStatus loginResult = LoginStatus.ERROR;
 			int serviceLoginResult = serviceCom.Login(username, password);
-			if (serviceLoginResult != -100) {
-				if (serviceLoginResult != -50) {
+			if (serviceLoginResult != hsmVirtual.clientManager.NO_CONNECTION) {
+				if (serviceLoginResult != hsmVirtual.clientManager.SSL_VALIDATION_FAILED) {
 					switch (serviceLoginResult) {
 						case 0:
 							if (remember) {
