@@ -138,9 +138,21 @@ namespace Tests.Service
             return agentMode + stored;
         }
 
-        private static Dictionary<string, string> Values(string dir) =>
-            XDocument.Load(Path.Combine(dir, "registry", "LocalMachine", "software", "dorteto", "ellaren", "values.xml"))
-                .Root.Elements("value").ToDictionary(v => (string)v.Attribute("name"), v => v.Value);
+        private static Dictionary<string, string> Values(string dir)
+        {
+            // Mono rewrites the file in place: a read while it does finds no root, and is made again.
+            for (int i = 0; ; i++, Thread.Sleep(200))
+            {
+                try
+                {
+                    return XDocument.Load(Path.Combine(dir, "registry", "LocalMachine", "software", "dorteto", "ellaren", "values.xml"))
+                        .Root.Elements("value").ToDictionary(v => (string)v.Attribute("name"), v => v.Value);
+                }
+                catch (System.Xml.XmlException) when (i < 20)
+                {
+                }
+            }
+        }
 
         /// <summary>The service's event-log entries once one containing text is written.</summary>
         private static string WaitForEvent(RunningService s, string text)
