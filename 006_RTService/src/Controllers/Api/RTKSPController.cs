@@ -775,7 +775,7 @@ namespace RTService.Controllers.Api
                                     .Concat(Convert.FromBase64String(signingHashInstruction))
                                     .Concat(Encoding.UTF8.GetBytes(padding))
                                     .Concat(Encoding.UTF8.GetBytes(algId))
-                                    .Concat(Encoding.UTF8.GetBytes(caller ?? string.Empty)).ToArray();
+                                    .Concat(Encoding.UTF8.GetBytes(caller)).ToArray();
 
                 var hashHex = string.Concat(sha1.ComputeHash(combined).Select(b => b.ToString()));
                 LoggerWrapper.LogMessage("Generated Hash " + hashHex, hsmVirtual.utils.LogTypeManaged.Info);
