@@ -110,5 +110,18 @@ namespace Tests.Base
             Assert.Equal(ExtensionStatus.Installed, check(ours + "false}"));
             Assert.Equal(ExtensionStatus.Disabled, check(other));
         }
+
+        [Fact]
+        public void IEExtensionStatusComesFromTheRegisteredHelperAndTheUsersSettings()
+        {
+            _ = TestRegistry.Dir;
+            string clsid = "{" + Guid.NewGuid() + "}", sid = "S-1-5-21-1-2-3-1001";
+            Registry.LocalMachine.CreateSubKey(Constants.RegKeyFolderBrowserHelper + "\\" + clsid).Close();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Classes\CLSID\" + clsid + @"\ProgId")) key.SetValue("", Constants.RT_BHO);
+            var utils = new UtilsExtensions();
+            Assert.Equal(ExtensionStatus.Installed, utils.checkExtensionInIExplorer(sid));
+            using (RegistryKey key = Registry.Users.CreateSubKey(sid + @"\Software\Microsoft\Windows\CurrentVersion\Ext\Settings\" + clsid)) key.SetValue("Flags", 64);
+            Assert.Equal(ExtensionStatus.Enabled, utils.checkExtensionInIExplorer(sid));
+        }
     }
 }

@@ -230,7 +230,7 @@ namespace DalneTo.Concrete.Utils
                     foreach (string subkeyName in subkeys)
                     {
                         LogManager.Debug("SubkeyName " + subkeyName);
-                        progId = RegistryHelper.Read(Registry.LocalMachine, string.Format("", subkeyName), "ProgId");
+                        progId = RegistryHelper.Read(Registry.LocalMachine, string.Format(@"Software\Classes\CLSID\{0}\ProgId", subkeyName), "");
                         if(progId == null)
                         {
                             LogManager.Error("Subkey not found");
