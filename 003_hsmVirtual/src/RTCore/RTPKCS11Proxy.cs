@@ -415,7 +415,7 @@ namespace RTCore
 			openDBConnection();
 			command = dbConn.CreateCommand();
 			command.CommandText = sb.ToString();
-			command.Parameters.Add(new SqlCeParameter("@int_certificates_id", handle));
+			command.Parameters.Add(new SqlCeParameter("@int_certificates_id", (int)handle));
 			command.Parameters.Add(new SqlCeParameter("@sessionId", sessionId));
 			cmdResultSet = command.ExecuteReader();
 			if (cmdResultSet.Read()) {
