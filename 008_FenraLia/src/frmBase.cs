@@ -595,6 +595,12 @@ namespace FenraLia
         public void changeSessionStatus(AuthenticationProgress intStatus)
         {
             log.Debug("changeSessionStatus: init function");
+            // The browser sign-in's polling thread calls in too: the menu and icon change on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)(() => changeSessionStatus(intStatus)));
+                return;
+            }
 
             try
             {

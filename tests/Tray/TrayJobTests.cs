@@ -136,9 +136,13 @@ namespace Tests.Tray
                 ui.Click("loginToolStripMenuItem");
                 Assert.Equal(AuthenticationProgress.Progress, ui.Status);
                 Assert.False(ui.Pump(() => ui.Status != AuthenticationProgress.Progress, 6));
+                int changedOn = 0;
+                ui.Item("loginToolStripMenuItem").TextChanged += (s, e) => changedOn = Environment.CurrentManagedThreadId;
 
                 OpenLoggedUrl();
                 Assert.True(ui.Pump(() => ui.Status == AuthenticationProgress.Connect, 15));
+                // The polling thread's result changes the menu on the UI thread.
+                Assert.Equal(Environment.CurrentManagedThreadId, changedOn);
             });
         }
 
