@@ -1310,6 +1310,12 @@ namespace FenraLia
             // This runs on the UI thread, so showing dialogs here is permitted. The certificate
             // data was already given to frmPreselect in DoWork.
             HideLoginForm();
+            if (e.Error != null)
+            {
+                log.Error("An error occurred trying to get the certificates", e.Error);
+                UIControl.showMessage("WARNING_TITLE", "ERROR");
+                return;
+            }
 
             if (frmPreselect.Visible)
             {

@@ -40,9 +40,11 @@ namespace Tests.Tray
         [Fact]
         public void MyCertificatesPreselectionIsKeptByTheServiceAndStored()
         {
-            using (new RunningService(LocalUsers))
+            // One tray window throughout: under Mono a BackgroundWorker reports its end to the first UI thread only.
+            var service = new RunningService(LocalUsers);
+            Run("LocalUsers", "", ui =>
             {
-                Run("LocalUsers", "", ui =>
+                using (service)
                 {
                     RegistryHelper.WriteBySpecifications("CERTIFICATEPRESELECTION", "", Registry.CurrentUser, @"Software\Dorteto\Ellaren\alice");
                     Assert.Equal(0, new ServiceCom(Sid).Login("alice", "alice-pass"));
@@ -71,8 +73,16 @@ namespace Tests.Tray
                     string stored = (string)RegistryHelper.Read(Registry.CurrentUser, @"Software\Dorteto\Ellaren\alice", "CERTIFICATEPRESELECTION");
                     RegistryHelper.WriteBySpecifications("CERTIFICATEPRESELECTION", "", Registry.CurrentUser, @"Software\Dorteto\Ellaren\alice");
                     Assert.Equal(new[] { Alice.Thumbprint }, CryptoHelper.DecryptArray(stored, ':'));
-                });
-            }
+                }
+                // A fetch the service fails opens no certificate window.
+                using (new FakeTrayService(r => "<r><result>-1</result></r>"))
+                {
+                    bool opened = false;
+                    OnDialog<frmCertPreselect>(f => { opened = true; f.Close(); });
+                    ui.Item("certificadosToolStripMenuItem").PerformClick();
+                    Assert.False(ui.Pump(() => opened, 5));
+                }
+            });
         }
 
         [Fact]
