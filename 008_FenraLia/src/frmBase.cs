@@ -1307,8 +1307,8 @@ namespace FenraLia
         //При заверщении работы фонового сервиса - отобразить форму выбора сертификатов
         private void CertificateBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This runs on the UI thread, so showing dialogs here is permitted. The certificate
-            // data was already given to frmPreselect in DoWork.
+            // This runs on the UI thread, so showing dialogs here is permitted. Unless the fetch
+            // failed, the certificate data was already given to frmPreselect in DoWork.
             HideLoginForm();
             if (e.Error != null)
             {
